@@ -1,8 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using TMPro;
-using CodeStage.AntiCheat.ObscuredTypes;
-using EpicToonFX;
 using System.Linq;
 
 

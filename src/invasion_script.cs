@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.XR.WSA;
-using Spine.Unity.Examples;
 using Spine.Unity;
-using Spine.Unity.AttachmentTools;
 
 public partial class invasion_script : MonoBehaviour
 {
