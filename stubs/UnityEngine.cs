@@ -462,6 +462,8 @@ namespace UnityEngine
                 }
             }
             task = client.GetStringAsync(uri.Uri);
+            // Frames run on game time with no real-time waiting: the GET ends before the game goes on.
+            try { task.Wait(); } catch (AggregateException) { }
         }
 
         public bool isDone => task.IsCompleted;
