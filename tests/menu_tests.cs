@@ -298,14 +298,17 @@ public class menu_tests : IClassFixture<time_server>
         for (int i = 3; i <= 8; i++) { prefs["SLOT_" + i + "_MONSTER_NUM"] = "" + i; prefs["SLOT_" + i + "_MONSTER_LV"] = "1"; }
         prefs["SLOT_7_MONSTER_NUM"] = "0";
         var game = new game_run(prefs);
-        const string taps = "wait 1\ngame_manager_script menu_click monster\nmonster_script new_monster_get\noption_script google_api_ranking_show\n";
+        const string taps = "wait 1\ngame_manager_script menu_click monster\nmonster_script new_monster_get\noption_script google_api_ranking_show\n"
+            + "game_manager_script achieve_chk_artifact 1\ngame_manager_script achieve_chk_pvp 1\ngame_manager_script achieve_chk_invasion 1\n"
+            + "game_manager_script achieve_chk_invasion 0\n";
         run(game, taps + "option_script google_api_archive_show\noption_script logout_btn_click\n" + taps);
         game.no_exception();
         var signed_in = game.output.Substring(0, game.output.IndexOf("signed out"));
-        foreach (var id in new[] { "SLOT_5", "SLOT_6", "SLOT_8", "MONSTER_HIGH_10", "MONSTER_HIGH_15" })
+        foreach (var id in new[] { "SLOT_5", "SLOT_6", "SLOT_8", "MONSTER_HIGH_10", "MONSTER_HIGH_15", "ARTIFACT", "PVP", "INVASION" })
             Assert.Contains("achievement YOUR_ACHIEVEMENT_ID_" + id + " 100", signed_in);
         Assert.DoesNotContain("SLOT_7", signed_in);
         Assert.DoesNotContain("MONSTER_HIGH_20", signed_in);
+        Assert.Single(Regex.Matches(signed_in, "_INVASION 100"));
         Assert.Contains("score LEADERBOARD_ID_PLACEHOLDER 42", signed_in);
         Assert.Contains("achievements shown", signed_in);
         // Signed out, the same taps report no achievement.
