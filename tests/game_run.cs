@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using Xunit;
 
 /// <summary>
@@ -13,12 +16,17 @@ public class game_run
 {
     public readonly string folder = Path.Combine(Path.GetTempPath(), "game_test_" + Guid.NewGuid().ToString("N"));
     public string output = "";
+    /// <summary>Where the game's time server address points: the shared stand-in unless set.</summary>
+    public int time_port = time_server.shared.port;
 
+    /// <summary>A profile of its own; unless prefs name DAILY_STRING_SAVE, today's daily bonus counts
+    /// as taken, so a start with a monster in slot 1 pays none.</summary>
     public game_run(Dictionary<string, string> prefs = null)
     {
         Directory.CreateDirectory(folder);
-        if (prefs != null)
-            File.WriteAllLines(prefs_file, prefs.Select(kv => kv.Key + "\t" + Uri.EscapeDataString(kv.Value)));
+        prefs = new Dictionary<string, string>(prefs ?? new Dictionary<string, string>());
+        prefs.TryAdd("DAILY_STRING_SAVE", "\n" + DateTime.Now.ToString("yyyy-MM-dd"));
+        File.WriteAllLines(prefs_file, prefs.Select(kv => kv.Key + "\t" + Uri.EscapeDataString(kv.Value)));
     }
 
     public string prefs_file => Path.Combine(folder, "playerprefs.txt");
@@ -36,6 +44,7 @@ public class game_run
         start.Environment["PLAYERPREFS_FILE"] = prefs_file;
         start.Environment["SAVED_GAMES_DIR"] = Path.Combine(folder, "saved_games");
         start.Environment["RANDOM_SEED"] = "7";
+        start.Environment["WWW_HOST_MAP"] = "www.timeserver.example=127.0.0.1:" + time_port;
         using var process = Process.Start(start);
         var error = process.StandardError.ReadToEndAsync();
         var printed = process.StandardOutput.ReadToEndAsync();
@@ -63,4 +72,43 @@ public class game_run
     }
 
     public void no_exception() => Assert.DoesNotContain("Exception:", output);
+}
+
+/// <summary>The time server stand-in (stubs/time_server.py) on a free port of 127.0.0.1, started
+/// once for the test run and ended with it.</summary>
+public class time_server : IDisposable
+{
+    public readonly int port = free_port();
+    readonly Process process;
+
+    public static readonly time_server shared = new time_server();
+
+    time_server()
+    {
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => Dispose();
+        var root = Path.GetDirectoryName(typeof(time_server).Assembly.Location);
+        while (!File.Exists(Path.Combine(root, "stubs", "time_server.py"))) root = Path.GetDirectoryName(root);
+        process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "time_server.py") + "\" " + port));
+        for (int tries = 0; ; tries++)
+        {
+            try { using var client = new TcpClient("127.0.0.1", port); return; }
+            catch (SocketException) when (tries < 200) { Thread.Sleep(50); }
+        }
+    }
+
+    /// <summary>A port of 127.0.0.1 that nothing listens on.</summary>
+    public static int free_port()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    public void Dispose()
+    {
+        process.Kill();
+        process.WaitForExit();
+    }
 }

@@ -1,80 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
-using System.Threading;
 using Xunit;
-
-/// <summary>The time server stand-in (stubs/time_server.py) on a free port of 127.0.0.1, started
-/// once for the class and ended with it.</summary>
-public class time_server : IDisposable
-{
-    public readonly int port = free_port();
-    readonly Process process;
-
-    public time_server()
-    {
-        var root = Path.GetDirectoryName(typeof(time_server).Assembly.Location);
-        while (!File.Exists(Path.Combine(root, "stubs", "time_server.py"))) root = Path.GetDirectoryName(root);
-        process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "time_server.py") + "\" " + port));
-        for (int tries = 0; ; tries++)
-        {
-            try { using var client = new TcpClient("127.0.0.1", port); return; }
-            catch (SocketException) when (tries < 200) { Thread.Sleep(50); }
-        }
-    }
-
-    /// <summary>A port of 127.0.0.1 that nothing listens on.</summary>
-    public static int free_port()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        return port;
-    }
-
-    public void Dispose()
-    {
-        process.Kill();
-        process.WaitForExit();
-    }
-}
 
 /// <summary>Jobs 4 (menus, back key, quit), 16 (player level and class), 17 (daily bonus),
 /// 20 (ads and banner) and 25 (achievements and leaderboard), each from the start through the host.</summary>
-public class menu_tests : IClassFixture<time_server>
+public class menu_tests
 {
-    readonly time_server server;
-    public menu_tests(time_server server) { this.server = server; }
-
-    /// <summary>game_run.run with the time server's address (WWW_HOST_MAP) set for this run only.</summary>
-    string run(game_run game, string commands, int time_port = 0)
-    {
-        var start = new ProcessStartInfo("dotnet", "\"" + typeof(host).Assembly.Location + "\"")
-        {
-            RedirectStandardInput = true,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            WorkingDirectory = game.folder,
-        };
-        start.Environment["PLAYERPREFS_FILE"] = game.prefs_file;
-        start.Environment["SAVED_GAMES_DIR"] = Path.Combine(game.folder, "saved_games");
-        start.Environment["RANDOM_SEED"] = "7";
-        start.Environment["WWW_HOST_MAP"] = "www.timeserver.example=127.0.0.1:" + (time_port == 0 ? server.port : time_port);
-        using var process = Process.Start(start);
-        var error = process.StandardError.ReadToEndAsync();
-        var printed = process.StandardOutput.ReadToEndAsync();
-        process.StandardInput.Write(commands.Replace("\r", ""));
-        process.StandardInput.Close();
-        Assert.True(process.WaitForExit(120000), "the program did not end");
-        return game.output = printed.Result + error.Result;
-    }
-
     /// <summary>Every value shown for a path, in order.</summary>
     static string[] all_shown(game_run game, string path) =>
         game.output.Split('\n').Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3).TrimEnd('\r')).ToArray();
@@ -102,7 +35,7 @@ public class menu_tests : IClassFixture<time_server>
             ("skill", gm + "canvas_skill.activeSelf"), ("artifact", gm + "btn_hide_5_obj.activeSelf"), ("map", gm + "canvas_map.activeSelf"),
             ("pvp", gm + "btn_hide_4_obj.activeSelf"), ("shop", gm + "btn_hide_6_obj.activeSelf"), ("option", gm + "canvas_option_pop.activeSelf") };
         // monster_resist places a summoned monster: its button shows after a summon.
-        run(game, "wait 1\nmonster_script monster_gate_tab\n"
+        game.run("wait 1\nmonster_script monster_gate_tab\n"
             + string.Concat(menus.Select(m => $"game_manager_script menu_click {m.what}\nwait 0.3\nshow {gm}game_state\nshow {m.look}\n"))
             + "key Escape\nwait 0.3\nshow game_manager_script.game_state\nkey Escape\nwait 0.3\nshow game_manager_script.game_state\n"
             + "show game_manager_script.canvas_quit_pop.activeSelf\ngame_manager_script menu_click main\nshow game_manager_script.game_state\n"
@@ -123,7 +56,7 @@ public class menu_tests : IClassFixture<time_server>
     public void back_key_closes_the_open_popup_waits_between_presses_and_needs_a_monster_in_slot_1()
     {
         var game = new game_run(team());
-        run(game, "wait 1\ngame_manager_script player_state_pop_open\nkey Escape\nwait 0.3\nshow game_manager_script.player_state_pop_obj.activeSelf\n"
+        game.run("wait 1\ngame_manager_script player_state_pop_open\nkey Escape\nwait 0.3\nshow game_manager_script.player_state_pop_obj.activeSelf\n"
             + "game_manager_script daily_btn_click\nwait 1\nkey Escape\nwait 0.3\nshow game_manager_script.canvas_daily_pop.activeSelf\n"
             + "game_manager_script dps_btn_click\nwait 0.1\nshow game_manager_script.show_ad_canvas.activeSelf\nkey Escape\nwait 0.3\n"
             + "show game_manager_script.game_state\nkey Escape\nkey Escape\nwait 0.3\nshow game_manager_script.game_state\n");
@@ -135,7 +68,7 @@ public class menu_tests : IClassFixture<time_server>
         Assert.Equal(new[] { "main", "quit" }, all_shown(game, "game_manager_script.game_state"));
 
         var empty = new game_run(new Dictionary<string, string> { ["PLAYER_LV"] = "3", ["GOLD_TOTAL"] = "5000", ["MANA_TOTAL"] = "0" });
-        run(empty, "wait 1\nkey Escape\nwait 0.3\nshow game_manager_script.game_state\nshow game_manager_script.canvas_quit_pop.activeSelf\n");
+        empty.run("wait 1\nkey Escape\nwait 0.3\nshow game_manager_script.game_state\nshow game_manager_script.canvas_quit_pop.activeSelf\n");
         empty.no_exception();
         Assert.Equal("main", empty.shown("game_manager_script.game_state"));
         Assert.Equal("False", empty.shown("game_manager_script.canvas_quit_pop.activeSelf"));
@@ -147,7 +80,7 @@ public class menu_tests : IClassFixture<time_server>
         var game = new game_run(team("SLOT_1_MONSTER_NUM", "5", "SLOT_1_MONSTER_SKILL_STRING", "ab", "SLOT_2_MONSTER_NUM", "4",
             "SLOT_2_MONSTER_SKILL_STRING", "c", "PLAYER_LV", "10", "GAME_STAGE", "60", "GAME_SUB_STAGE", "3", "GEM_TOTAL", "50", "MANA_TOTAL", "100"));
         const string gm = "game_manager_script.";
-        run(game, "wait 1\ngame_manager_script player_state_pop_open\nshow game_manager_script.revive_set_obj.activeSelf\n"
+        game.run("wait 1\ngame_manager_script player_state_pop_open\nshow game_manager_script.revive_set_obj.activeSelf\n"
             + "show game_manager_script.class_up_get_gem_text.text\nshow game_manager_script.class_up_next_lv_text.text\n"
             + "game_manager_script class_up_pop_open\ngame_manager_script class_up_pop_close\nshow game_manager_script.class_up_pop_GameObject.activeSelf\n"
             + "game_manager_script class_up_pop_open\ngame_manager_script player_class_up_btn_click\nwait 3\nkey Escape\nwait 4\n"
@@ -182,7 +115,7 @@ public class menu_tests : IClassFixture<time_server>
     public void class_up_is_offered_from_stage_50_only_and_the_level_reports_its_achievements()
     {
         var game = new game_run(team("PLAYER_LV", "150", "GAME_STAGE", "49"));
-        run(game, "wait 1\ngame_manager_script player_state_pop_open\nshow game_manager_script.revive_set_obj.activeSelf\n"
+        game.run("wait 1\ngame_manager_script player_state_pop_open\nshow game_manager_script.revive_set_obj.activeSelf\n"
             + "show game_manager_script.revive_set_no_obj.activeSelf\nshow game_manager_script.player_state_lv_text.text\n");
         game.no_exception();
         Assert.Equal("False", game.shown("game_manager_script.revive_set_obj.activeSelf"));
@@ -198,8 +131,8 @@ public class menu_tests : IClassFixture<time_server>
     [Fact]
     public void daily_bonus_pays_day_1_on_a_new_day_and_nothing_more_the_same_day()
     {
-        var game = new game_run(team());
-        run(game, daily_looks);
+        var game = new game_run(team("DAILY_STRING_SAVE", ""));
+        game.run(daily_looks);
         game.no_exception();
         Assert.Equal("True", game.shown("game_manager_script.canvas_daily_pop.activeSelf"));
         Assert.Equal("10", game.shown("game_manager_script.monster_revive_scroll"));
@@ -211,7 +144,7 @@ public class menu_tests : IClassFixture<time_server>
             game.shown("game_manager_script.net_time_text.text"));
         Assert.Equal("\n" + now.Groups[1].Value, game.pref("DAILY_STRING_SAVE"));
 
-        run(game, daily_looks + "game_manager_script daily_btn_click\nwait 1\nshow game_manager_script.game_state\n"
+        game.run(daily_looks + "game_manager_script daily_btn_click\nwait 1\nshow game_manager_script.game_state\n"
             + "show game_manager_script.daily_old_frame_1.activeSelf\nshow game_manager_script.monster_revive_scroll\n"
             + "game_manager_script daily_pop_close\nshow game_manager_script.canvas_daily_pop.activeSelf\n"
             + "game_manager_script daily_pop_open\nwait 1\nshow game_manager_script.game_state\n");
@@ -227,14 +160,14 @@ public class menu_tests : IClassFixture<time_server>
     public void daily_bonus_after_an_older_day_pays_the_next_day_and_day_10_starts_over()
     {
         var game = new game_run(team("DAILY_STRING_SAVE", "\n2000-01-01", "DAILY_BONUS_INT", "1", "MONSTER_REVIVE_SCROLL", "5"));
-        run(game, daily_looks);
+        game.run(daily_looks);
         game.no_exception();
         Assert.Equal("True", game.shown("game_manager_script.canvas_daily_pop.activeSelf"));
         Assert.Equal("25", game.shown("game_manager_script.monster_revive_scroll"));
         Assert.Equal("2", game.pref("DAILY_BONUS_INT"));
 
         var last = new game_run(team("DAILY_STRING_SAVE", "\n2000-01-01", "DAILY_BONUS_INT", "10", "TICKET_STAR", "3"));
-        run(last, daily_looks + "show game_manager_script.ticket_star\n");
+        last.run(daily_looks + "show game_manager_script.ticket_star\n");
         last.no_exception();
         Assert.Equal("10", last.shown("game_manager_script.monster_revive_scroll"));
         Assert.Equal("3", last.shown("game_manager_script.ticket_star"));
@@ -244,9 +177,9 @@ public class menu_tests : IClassFixture<time_server>
     [Fact]
     public void daily_bonus_without_the_time_server_pays_nothing_and_the_game_goes_on()
     {
-        var game = new game_run(team());
-        run(game, daily_looks + "game_manager_script menu_click shop\nshow game_manager_script.game_state\nshow game_manager_script.gold_total_text.text\n",
-            time_server.free_port());
+        var game = new game_run(team("DAILY_STRING_SAVE", ""));
+        game.time_port = time_server.free_port();
+        game.run(daily_looks + "game_manager_script menu_click shop\nshow game_manager_script.game_state\nshow game_manager_script.gold_total_text.text\n");
         Assert.Equal("False", game.shown("game_manager_script.canvas_daily_pop.activeSelf"));
         Assert.Equal("0", game.shown("game_manager_script.monster_revive_scroll"));
         Assert.Equal("0", game.shown("game_manager_script.daily_bonus_int"));
@@ -260,7 +193,7 @@ public class menu_tests : IClassFixture<time_server>
     {
         var game = new game_run(team("GAME_STAGE", "10", "GAME_SUB_STAGE", "3", "BATTLE_POINT", "4"));
         const string gm = "game_manager_script.";
-        run(game, "wait 1\nshow admob_script.bannerView.shown\ngame_manager_script ad_btn_click battle_point\nshow game_manager_script.battle_point\n"
+        game.run("wait 1\nshow admob_script.bannerView.shown\ngame_manager_script ad_btn_click battle_point\nshow game_manager_script.battle_point\n"
             + "game_manager_script ad_btn_click battle_point\nshow game_manager_script.battle_point\n"
             + "game_manager_script ad_btn_click powerx2\nwait 0.1\nshow shop_script.x2_int\nshow shop_script.top_x2_obj.activeSelf\n"
             + "show game_manager_script.gold_total\nshow game_manager_script.gem_total\ngame_manager_script ad_btn_click nothing\n"
@@ -301,7 +234,7 @@ public class menu_tests : IClassFixture<time_server>
         const string taps = "wait 1\ngame_manager_script menu_click monster\nmonster_script new_monster_get\noption_script google_api_ranking_show\n"
             + "game_manager_script achieve_chk_artifact 1\ngame_manager_script achieve_chk_pvp 1\ngame_manager_script achieve_chk_invasion 1\n"
             + "game_manager_script achieve_chk_invasion 0\n";
-        run(game, taps + "option_script google_api_archive_show\noption_script logout_btn_click\n" + taps);
+        game.run(taps + "option_script google_api_archive_show\noption_script logout_btn_click\n" + taps);
         game.no_exception();
         var signed_in = game.output.Substring(0, game.output.IndexOf("signed out"));
         foreach (var id in new[] { "SLOT_5", "SLOT_6", "SLOT_8", "MONSTER_HIGH_10", "MONSTER_HIGH_15", "ARTIFACT", "PVP", "INVASION" })
