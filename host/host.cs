@@ -80,6 +80,8 @@ public static class host
             foreach (var type in play_scene_scripts) singles[type] = add_script(type, type.Name, false);
             add_script(typeof(btn_script), "button", true);
             foreach (var script in singles.Values) wire(script);
+            // The options' sound volume is the effects' own source, as the scene wires it.
+            ((option_script)singles[typeof(option_script)]).sound_AudioSource = ((sound_script)singles[typeof(sound_script)]).sound_manager_AudioSource;
         }
         foreach (var go in GameObject.all.ToArray())
             if (go.activeSelf && !go.was_active) first_activate(go);

@@ -102,6 +102,7 @@ public class cloudsave_script : MonoBehaviour
 
         game_manager_script.game_manager_script_singleton.save_game();
         PlayerPrefs.SetInt("GAME_STAGE_BEST", game_manager_script.game_stage_best);
+        PlayerPrefs.SetString("SHOP_BUY_SAVE_STRING", game_manager_script.shop_buy_save_string);
         game_manager_script.game_manager_script_singleton.load_game();
     }
 }

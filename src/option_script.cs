@@ -121,6 +121,7 @@ public class option_script : MonoBehaviour {
 			
 			if(time_progress >= 30 * 60 ){
 				game_manager_script.cloud_lock_chk = 0;
+				time_progress = 0;
 				load_lock_time_text.text = "30:00";
 				PlayerPrefs.SetInt("CLOUD_LOCK_CHK", game_manager_script.cloud_lock_chk);
 				load_lock_obj.SetActive(false);
