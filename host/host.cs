@@ -241,7 +241,7 @@ public static class host
     }
 
     /// <summary>One command: "SCRIPT METHOD [ARG]", "wait SECONDS", "show SCRIPT.FIELD[.MEMBER]",
-    /// "key NAME", "pause", "resume", "quit". Blank lines and lines starting with # are skipped.</summary>
+    /// "key NAME", "pause", "resume", "quit", "peer leave". Blank lines and lines starting with # are skipped.</summary>
     public static void command(string line)
     {
         var words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
@@ -254,6 +254,7 @@ public static class host
             case "pause": application_event("OnApplicationPause", true); application_event("OnApplicationFocus", false); return;
             case "resume": application_event("OnApplicationPause", false); application_event("OnApplicationFocus", true); return;
             case "quit": Application.Quit(); return;
+            case "peer" when words.Length > 1 && words[1] == "leave": PlayGamesPlatform.Instance.RealTime.peer_leave(); return;
         }
         var script = singles.Values.FirstOrDefault(s => s.GetType().Name == words[0]);
         var method = script?.GetType().GetMethods().FirstOrDefault(m => m.Name == (words.Length > 1 ? words[1] : "")

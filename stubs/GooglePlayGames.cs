@@ -1,7 +1,7 @@
 // Stand-in for the Google Play Games services (GooglePlayGames): sign-in goes through the Social
 // stand-in; the real-time room holds the local player and one peer that mirrors every message the
-// player sends; saved games are files in the folder named by the setting SAVED_GAMES_DIR (default
-// saved_games).
+// player sends, until the host makes it leave; saved games are files in the folder named by the
+// setting SAVED_GAMES_DIR (default saved_games).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -82,7 +82,7 @@ namespace GooglePlayGames.BasicApi.Multiplayer
         public void SendMessageToAll(bool reliable, byte[] data)
         {
             var target = listener;
-            if (target == null) return;
+            if (target == null || participants.Count < 2) return;
             var copy = (byte[])data.Clone();
             next_frame.Enqueue(() => { if (listener == target) target.OnRealTimeMessageReceived(reliable, "p_2", copy); });
         }
@@ -96,11 +96,18 @@ namespace GooglePlayGames.BasicApi.Multiplayer
             left?.OnLeftRoom();
         }
 
-        /// <summary>host: the peer leaves the room.</summary>
+        /// <summary>host ("peer leave"): the peer leaves the room on the next frame and mirrors no more.</summary>
         public void peer_leave()
         {
             var target = listener;
-            next_frame.Enqueue(() => target?.OnPeersDisconnected(new[] { "p_2" }));
+            next_frame.Enqueue(() =>
+            {
+                if (listener != target || participants.Count < 2) return;
+                var peer = participants[1];
+                participants.Remove(peer);
+                target.OnParticipantLeft(peer);
+                target.OnPeersDisconnected(new[] { peer.ParticipantId });
+            });
         }
 
         /// <summary>host: hands on what the room has for this frame.</summary>
