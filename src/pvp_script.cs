@@ -1327,7 +1327,7 @@ public class pvp_script : MonoBehaviour, RealTimeMultiplayerListener
         if (skill_name == "poison")
         {
             effect_manager.effect_manager_singlton.pvp_right_skill_poison.Play();
-            StartCoroutine(damage_num_set_damage_num_script.skill_ice_damage_start_pvp_p_1());
+            StartCoroutine(damage_num_set_damage_num_script.skill_poison_damage_start_pvp_p_1());
 
             string message = "skill_act_8" + ":" + canvas_skill_script.skill_8_damage;
 
@@ -1395,7 +1395,7 @@ public class pvp_script : MonoBehaviour, RealTimeMultiplayerListener
             pvp_vs_damage_set();
 
             damage_num_script.pvp_recieve_damage = receive_skill_damage;
-            StartCoroutine(damage_num_set_damage_num_script.skill_ice_damage_start_pvp_p_2());
+            StartCoroutine(damage_num_set_damage_num_script.skill_poison_damage_start_pvp_p_2());
         }
     }
 

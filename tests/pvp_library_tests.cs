@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -44,7 +45,7 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
     readonly duel_time_server server;
     public pvp_library_tests(duel_time_server server) { this.server = server; }
 
-    /// <summary>A profile with monsters in slots 1 and 2, two skills set for duels and three battle
+    /// <summary>A profile with monsters in slots 1 and 2, two skills (bolt and poison) set for duels and three battle
     /// points. The day's bonus (always paid: no day is saved) is day 3's tickets, so gems and
     /// scrolls move by the duel only.</summary>
     static Dictionary<string, string> team(params string[] more)
@@ -55,7 +56,7 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
             ["GEM_TOTAL"] = "50", ["MONSTER_REVIVE_SCROLL"] = "2", ["BATTLE_POINT"] = "3", ["PVP_WIN"] = "4",
             ["SLOT_1_MONSTER_NUM"] = "5", ["SLOT_1_MONSTER_LV"] = "10", ["SLOT_1_MONSTER_SKILL_STRING"] = "12",
             ["SLOT_2_MONSTER_NUM"] = "9", ["SLOT_2_MONSTER_LV"] = "5", ["SLOT_2_MONSTER_SKILL_STRING"] = "1",
-            ["SKILL_BUY_STRING"] = "12", ["SKILL_SET_MAIN"] = "12000", ["SKILL_SET_MAP"] = "12000", ["SKILL_SET_PVP"] = "12000",
+            ["SKILL_BUY_STRING"] = "18", ["SKILL_SET_MAIN"] = "18000", ["SKILL_SET_MAP"] = "18000", ["SKILL_SET_PVP"] = "18000",
             ["DAILY_BONUS_INT"] = "2",
         };
         for (int i = 0; i + 1 < more.Length; i += 2) prefs[more[i]] = more[i + 1];
@@ -96,11 +97,12 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
             + "wait 6.2\nshow pvp_script.pvp_start_bool\nshow pvp_script.player_2_name_text.text\n"
             + "show pvp_script.monster_1_2_name_text.text\nshow pvp_script.monster_2_1_name_text.text\nshow pvp_script.monster_2_2_name_text.text\n"
             + "show game_manager_script.battle_point\n"
-            + "skill_script skill_click 1\nskill_script skill_click 2\nwait 0.02\n"
+            + "skill_script skill_click 1\nskill_script skill_click 8\nwait 0.02\n"
             + "show pvp_script.pvp_player_1_total_damage\nshow pvp_script.pvp_player_2_total_damage\n"
             + "show pvp_script.player_1_damage_bar.transform.localScale.x\n"
-            + "wait 10\nshow pvp_script.test_text_2.text\n"
-            + "wait 24\nshow pvp_script.win_pop.activeSelf\nshow pvp_script.lose_pop.activeSelf\n"
+            + "show damage_num_script.damage_num_skill_p2_8_text.text\nshow damage_num_script.damage_num_skill_p1_8_text.text\n"
+            + "wait 34\nshow pvp_script.win_pop.activeSelf\nshow pvp_script.lose_pop.activeSelf\n"
+            + "show pvp_script.pvp_player_1_total_damage\nshow pvp_script.pvp_player_2_total_damage\n"
             + "show game_manager_script.pvp_win\nshow game_manager_script.gem_total\nshow game_manager_script.monster_revive_scroll\n"
             + "pvp_script win_lose_pop_close\nwait 0.5\nshow pvp_script.lose_pop.activeSelf\nshow pvp_script.pvp_start_btn.activeSelf\n");
         game.no_exception();
@@ -113,17 +115,24 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
         Assert.Equal("5. Skeleton Soldier", game.shown("pvp_script.monster_2_1_name_text.text"));
         Assert.Equal("9. Orc Warrior", game.shown("pvp_script.monster_2_2_name_text.text"));
         Assert.Equal("2", game.shown("game_manager_script.battle_point"));
-        // Skills 1 (50) and 2 (400) hit at once; the peer's come back on the next frame, and the bar moves.
-        Assert.Equal("450", game.shown("pvp_script.pvp_player_1_total_damage"));
-        Assert.Equal("450", game.shown("pvp_script.pvp_player_2_total_damage"));
+        // Skills 1 (50) and 8 (poison, 130) hit at once; the peer's come back on the next frame, the
+        // poison numbers show on both sides, and the bar moves.
+        Assert.Contains("pvp_script.pvp_player_1_total_damage = 180\npvp_script.pvp_player_2_total_damage = 180\n", game.output);
+        Assert.Equal("130", game.shown("damage_num_script.damage_num_skill_p2_8_text.text"));
+        Assert.Equal("130", game.shown("damage_num_script.damage_num_skill_p1_8_text.text"));
         Assert.NotEqual("0.5", game.shown("pvp_script.player_1_damage_bar.transform.localScale.x"));
-        Assert.True(decimal.Parse(game.shown("pvp_script.test_text_2.text")) > 450, "the peer's attacks count");
-        // The peer's damage comes back through a float, a little above the player's: a loss, 10 gems and a scroll.
-        Assert.Equal("False", game.shown("pvp_script.win_pop.activeSelf"));
-        Assert.Equal("True", game.output.Split("pvp_script.lose_pop.activeSelf = ")[1].Substring(0, 4));
-        Assert.Equal("4", game.shown("game_manager_script.pvp_win"));
-        Assert.Equal("60", game.shown("game_manager_script.gem_total"));
-        Assert.Equal("3", game.shown("game_manager_script.monster_revive_scroll"));
+        // The peer's attacks count too. Its damage comes back through a float, so the totals differ a
+        // little: the player's at least the peer's is a win (20 gems, 3 scrolls, a win counted), less
+        // is a loss (10 gems, a scroll).
+        decimal player_1 = decimal.Parse(game.shown("pvp_script.pvp_player_1_total_damage"), CultureInfo.InvariantCulture);
+        decimal player_2 = decimal.Parse(game.shown("pvp_script.pvp_player_2_total_damage"), CultureInfo.InvariantCulture);
+        Assert.True(player_2 > 180 && Math.Abs(player_1 - player_2) < 1, player_1 + " against " + player_2);
+        bool won = player_1 >= player_2;
+        Assert.Equal(won ? "True" : "False", game.shown("pvp_script.win_pop.activeSelf"));
+        Assert.Equal(won ? "False" : "True", game.output.Split("pvp_script.lose_pop.activeSelf = ")[1].Substring(0, won ? 5 : 4));
+        Assert.Equal(won ? "5" : "4", game.shown("game_manager_script.pvp_win"));
+        Assert.Equal(won ? "70" : "60", game.shown("game_manager_script.gem_total"));
+        Assert.Equal(won ? "5" : "3", game.shown("game_manager_script.monster_revive_scroll"));
         Assert.Equal("False", game.shown("pvp_script.lose_pop.activeSelf"));
         Assert.Equal("True", game.shown("pvp_script.pvp_start_btn.activeSelf"));
     }
