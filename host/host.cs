@@ -241,7 +241,8 @@ public static class host
     }
 
     /// <summary>One command: "SCRIPT METHOD [ARG]", "wait SECONDS", "show SCRIPT.FIELD[.MEMBER]",
-    /// "key NAME", "pause", "resume", "quit", "peer leave". Blank lines and lines starting with # are skipped.</summary>
+    /// "key NAME", "pause", "resume", "quit", "peer leave". Blank lines and lines starting with #
+    /// are skipped.</summary>
     public static void command(string line)
     {
         var words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);

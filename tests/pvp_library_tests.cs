@@ -45,9 +45,9 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
     readonly duel_time_server server;
     public pvp_library_tests(duel_time_server server) { this.server = server; }
 
-    /// <summary>A profile with monsters in slots 1 and 2, two skills (bolt and poison) set for duels and three battle
-    /// points. The day's bonus (always paid: no day is saved) is day 3's tickets, so gems and
-    /// scrolls move by the duel only.</summary>
+    /// <summary>A profile with monsters in slots 1 and 2, two skills (bolt and poison) set for duels
+    /// and three battle points. The day's bonus (always paid: no day is saved) is day 3's tickets,
+    /// so gems and scrolls move by the duel only.</summary>
     static Dictionary<string, string> team(params string[] more)
     {
         var prefs = new Dictionary<string, string>
