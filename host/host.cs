@@ -31,6 +31,8 @@ public static class host
     static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
     static readonly List<MonoBehaviour> pending_start = new List<MonoBehaviour>();
     static HashSet<FieldInfo> shown_on_demand;
+    /// <summary>Buttons that the scene shows from the start; a timer only hides them while it counts.</summary>
+    static readonly string[] shown_at_start = { "shop_script.shop_bonus_btn", "shop_script.shop_ad_atk_btn_obj" };
 
     public static int Main()
     {
@@ -169,7 +171,7 @@ public static class host
                     }
                 }
         }
-        return shown_on_demand.Contains(field);
+        return shown_on_demand.Contains(field) && !shown_at_start.Contains(field.DeclaringType.Name + "." + field.Name);
     }
 
     /// <summary>An object active for the first time: Awake now, Start before the next frame.</summary>
