@@ -80,6 +80,20 @@ public static class host
             foreach (var type in play_scene_scripts) singles[type] = add_script(type, type.Name, false);
             add_script(typeof(btn_script), "button", true);
             foreach (var script in singles.Values) wire(script);
+            // Texts that are one object in the scene though several scripts hold them: the main
+            // monster panel's name, attack and skills (written by text_script) and the slots' names
+            // (written by monster_pop_script), which monster_script and monster_pop_script read.
+            var text = (text_script)singles[typeof(text_script)];
+            var monster = (monster_script)singles[typeof(monster_script)];
+            var pop = (monster_pop_script)singles[typeof(monster_pop_script)];
+            monster.monster_name_main_text = pop.main_monstter_name_text = text.text_monster_name;
+            pop.main_monstter_atk_text = text.text_monster_atk_text;
+            monster.option_skill_text = pop.main_monstter_skill_text = text.monster_skill_0_text;
+            for (int n = 1; n <= 8; n++)
+            {
+                var slot_name = typeof(monster_pop_script).GetField("slot_" + n + "_monster_name_text");
+                typeof(monster_script).GetField(slot_name.Name).SetValue(monster, slot_name.GetValue(pop));
+            }
         }
         foreach (var go in GameObject.all.ToArray())
             if (go.activeSelf && !go.was_active) first_activate(go);
