@@ -31,6 +31,38 @@ public static class host
     static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
     static readonly List<MonoBehaviour> pending_start = new List<MonoBehaviour>();
     static HashSet<FieldInfo> shown_on_demand;
+
+    /// <summary>Fields that hold one object of the scene with another script's field: the options'
+    /// sound is the effects' source; the main monster panel's texts are written by text_script and
+    /// the slots' names by monster_pop_script, and read by monster_script and monster_pop_script.</summary>
+    static readonly string[,] shared_objects = {
+        { "option_script.sound_AudioSource", "sound_script.sound_manager_AudioSource" },
+        { "monster_script.monster_name_main_text", "text_script.text_monster_name" },
+        { "monster_pop_script.main_monstter_name_text", "text_script.text_monster_name" },
+        { "monster_pop_script.main_monstter_atk_text", "text_script.text_monster_atk_text" },
+        { "monster_script.option_skill_text", "text_script.monster_skill_0_text" },
+        { "monster_pop_script.main_monstter_skill_text", "text_script.monster_skill_0_text" },
+        { "monster_script.slot_1_monster_name_text", "monster_pop_script.slot_1_monster_name_text" },
+        { "monster_script.slot_2_monster_name_text", "monster_pop_script.slot_2_monster_name_text" },
+        { "monster_script.slot_3_monster_name_text", "monster_pop_script.slot_3_monster_name_text" },
+        { "monster_script.slot_4_monster_name_text", "monster_pop_script.slot_4_monster_name_text" },
+        { "monster_script.slot_5_monster_name_text", "monster_pop_script.slot_5_monster_name_text" },
+        { "monster_script.slot_6_monster_name_text", "monster_pop_script.slot_6_monster_name_text" },
+        { "monster_script.slot_7_monster_name_text", "monster_pop_script.slot_7_monster_name_text" },
+        { "monster_script.slot_8_monster_name_text", "monster_pop_script.slot_8_monster_name_text" },
+    };
+
+    static FieldInfo scene_field(string path, out MonoBehaviour script)
+    {
+        var names = path.Split('.');
+        script = singles.Values.First(s => s.GetType().Name == names[0]);
+        return script.GetType().GetField(names[1]);
+    }
+
+    static object get_field(string path) => scene_field(path, out var script).GetValue(script);
+
+    static void set_field(string path, object value) => scene_field(path, out var script).SetValue(script, value);
+
     /// <summary>Buttons that the scene shows from the start; a timer only hides them while it counts.</summary>
     static readonly string[] shown_at_start = { "shop_script.shop_bonus_btn", "shop_script.shop_ad_atk_btn_obj" };
 
@@ -82,8 +114,8 @@ public static class host
             foreach (var type in play_scene_scripts) singles[type] = add_script(type, type.Name, false);
             add_script(typeof(btn_script), "button", true);
             foreach (var script in singles.Values) wire(script);
-            // The options' sound volume is the effects' own source, as the scene wires it.
-            ((option_script)singles[typeof(option_script)]).sound_AudioSource = ((sound_script)singles[typeof(sound_script)]).sound_manager_AudioSource;
+            // Objects that the scene shares between scripts.
+            for (int i = 0; i < shared_objects.GetLength(0); i++) set_field(shared_objects[i, 0], get_field(shared_objects[i, 1]));
         }
         foreach (var go in GameObject.all.ToArray())
             if (go.activeSelf && !go.was_active) first_activate(go);

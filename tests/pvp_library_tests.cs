@@ -1,53 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Xunit;
-
-/// <summary>The time server stand-in (stubs/time_server.py) on a free port of 127.0.0.1, for the
-/// duels' runs: with a monster in slot 1 the start asks it for the day.</summary>
-public class duel_time_server : IDisposable
-{
-    public readonly int port;
-    readonly Process process;
-
-    public duel_time_server()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var root = Path.GetDirectoryName(typeof(duel_time_server).Assembly.Location);
-        while (!File.Exists(Path.Combine(root, "stubs", "time_server.py"))) root = Path.GetDirectoryName(root);
-        process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "time_server.py") + "\" " + port));
-        for (int tries = 0; ; tries++)
-        {
-            try { using var client = new TcpClient("127.0.0.1", port); return; }
-            catch (SocketException) when (tries < 200) { Thread.Sleep(50); }
-        }
-    }
-
-    public void Dispose()
-    {
-        process.Kill();
-        process.WaitForExit();
-    }
-}
 
 /// <summary>Jobs 14 (duels through the real-time room stand-in) and 15 (the collection book), from
 /// the start through the host.</summary>
-public class pvp_library_tests : IClassFixture<duel_time_server>
+public class pvp_library_tests
 {
-    readonly duel_time_server server;
-    public pvp_library_tests(duel_time_server server) { this.server = server; }
-
     /// <summary>A profile with monsters in slots 1 and 2, two skills (bolt and poison) set for duels
-    /// and three battle points. The day's bonus (always paid: no day is saved) is day 3's tickets,
-    /// so gems and scrolls move by the duel only.</summary>
+    /// and three battle points. Today's daily bonus counts as taken.</summary>
     static Dictionary<string, string> team(params string[] more)
     {
         var prefs = new Dictionary<string, string>
@@ -63,36 +24,13 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
         return prefs;
     }
 
-    /// <summary>game_run.run with the time server's address (WWW_HOST_MAP) set for this run only.</summary>
-    string run(game_run game, string commands)
-    {
-        var start = new ProcessStartInfo("dotnet", "\"" + typeof(host).Assembly.Location + "\"")
-        {
-            RedirectStandardInput = true,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            WorkingDirectory = game.folder,
-        };
-        start.Environment["PLAYERPREFS_FILE"] = game.prefs_file;
-        start.Environment["SAVED_GAMES_DIR"] = Path.Combine(game.folder, "saved_games");
-        start.Environment["RANDOM_SEED"] = "7";
-        start.Environment["WWW_HOST_MAP"] = "www.timeserver.example=127.0.0.1:" + server.port;
-        using var process = Process.Start(start);
-        var error = process.StandardError.ReadToEndAsync();
-        var printed = process.StandardOutput.ReadToEndAsync();
-        process.StandardInput.Write(commands.Replace("\r", ""));
-        process.StandardInput.Close();
-        Assert.True(process.WaitForExit(120000), "the program did not end");
-        return game.output = printed.Result + error.Result;
-    }
-
     const string to_duel = "wait 1\ngame_manager_script menu_click pvp\npvp_script pvp_start_btn_click\n";
 
     [Fact]
     public void duel_runs_from_the_wait_to_its_result_with_attacks_and_skills_both_ways()
     {
         var game = new game_run(team());
-        run(game, to_duel
+        game.run(to_duel
             + "show pvp_script.canvas_pvp_pop.activeSelf\nshow pvp_script.pvp_wait_full_bg.activeSelf\n"
             + "wait 6.2\nshow pvp_script.pvp_start_bool\nshow pvp_script.player_2_name_text.text\n"
             + "show pvp_script.monster_1_2_name_text.text\nshow pvp_script.monster_2_1_name_text.text\nshow pvp_script.monster_2_2_name_text.text\n"
@@ -141,7 +79,7 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
     public void peer_that_leaves_mid_duel_gives_the_win_and_wait_x_leaves_the_room()
     {
         var game = new game_run(team());
-        run(game, to_duel + "wait 10\npeer leave\nwait 0.1\n"
+        game.run(to_duel + "wait 10\npeer leave\nwait 0.1\n"
             + "show pvp_script.win_dis_pop.activeSelf\nshow pvp_script.pvp_start_bool\n"
             + "show game_manager_script.gem_total\nshow game_manager_script.monster_revive_scroll\n"
             + "pvp_script win_lose_pop_close\nwait 1\nshow pvp_script.win_dis_pop.activeSelf\n"
@@ -159,7 +97,7 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
         Assert.Equal("2", game.shown("game_manager_script.battle_point"));
         // The win is saved and read back at the next start.
         Assert.Equal("5", game.pref("PVP_WIN"));
-        run(game, "show game_manager_script.pvp_win\n");
+        game.run("show game_manager_script.pvp_win\n");
         Assert.Equal("5", game.shown("game_manager_script.pvp_win"));
     }
 
@@ -169,7 +107,7 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
         var empty = team();
         empty.Remove("SLOT_1_MONSTER_NUM");
         var game = new game_run(empty);
-        run(game, to_duel + "wait 8\nshow pvp_script.pvp_wait_full_bg.activeSelf\nshow pvp_script.pvp_start_bool\n"
+        game.run(to_duel + "wait 8\nshow pvp_script.pvp_wait_full_bg.activeSelf\nshow pvp_script.pvp_start_bool\n"
             + "show pvp_script.player_2_name_text.text\nshow game_manager_script.battle_point\n");
         game.no_exception();
         Assert.Equal("False", game.shown("pvp_script.pvp_wait_full_bg.activeSelf"));
@@ -178,7 +116,7 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
         Assert.Equal("5", game.shown("game_manager_script.battle_point"));
 
         var tired = new game_run(team("BATTLE_POINT", "0"));
-        run(tired, "wait 1\ngame_manager_script menu_click pvp\nshow pvp_script.battle_point_text.text\n"
+        tired.run("wait 1\ngame_manager_script menu_click pvp\nshow pvp_script.battle_point_text.text\n"
             + "show pvp_script.battle_start_btn.activeSelf\nshow pvp_script.battle_start_btn_no.activeSelf\n");
         tired.no_exception();
         Assert.Equal("0 / 5", tired.shown("pvp_script.battle_point_text.text"));
@@ -191,7 +129,7 @@ public class pvp_library_tests : IClassFixture<duel_time_server>
     {
         // Slot 1 stays empty: nothing here needs the team, and the start asks no time server.
         var game = new game_run(new Dictionary<string, string> { ["MONSTER_HIGH_NUM"] = "9" });
-        run(game, "wait 1\nlibrary_script canvas_library_open\nshow game_manager_script.game_state\n"
+        game.run("wait 1\nlibrary_script canvas_library_open\nshow game_manager_script.game_state\n"
             + "show library_script.collect_text.text\nshow library_script.monster_thum_9.sprite\nshow library_script.monster_thum_10.sprite\n"
             + "library_script canvas_library_pop_open 12\nshow library_script.canvas_library_pop.activeSelf\n"
             + "library_script canvas_library_pop_open 3\nshow library_script.monster_pop_name.text\nlibrary_script canvas_library_pop_close\n"
