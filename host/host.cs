@@ -78,7 +78,7 @@ public static class host
             camera.AddComponent<Camera>();
             add_script(camera, typeof(camera_re));
             foreach (var type in play_scene_scripts) singles[type] = add_script(type, type.Name, false);
-            add_script(typeof(btn_script), "button", true);
+            singles[typeof(btn_script)] = add_script(typeof(btn_script), "button", false);
             foreach (var script in singles.Values) wire(script);
         }
         foreach (var go in GameObject.all.ToArray())
@@ -204,8 +204,11 @@ public static class host
     /// messages, OnPreCull, end-of-frame coroutines.</summary>
     public static void frame()
     {
-        // game_manager_script loads the save in its Start, which the other scripts' Start read.
-        var starting = pending_start.OrderBy(s => !(s is game_manager_script)).ToArray();
+        // game_manager_script loads the save in its Start, which the other scripts' Start read; that
+        // load reads the tables that the Start of invasion_script (castle gold) and artifact_script
+        // (level steps) set up, so those come first.
+        var first = new[] { typeof(invasion_script), typeof(artifact_script), typeof(game_manager_script) };
+        var starting = pending_start.OrderBy(s => Array.IndexOf(first, s.GetType()) is int i && i >= 0 ? i : first.Length).ToArray();
         pending_start.Clear();
         foreach (var script in starting) call(script, "Start");
 
@@ -280,7 +283,8 @@ public static class host
     static string show(string path)
     {
         var names = path.Split('.');
-        var type = singles.Keys.FirstOrDefault(t => t.Name == names[0]) ?? typeof(game_manager_script).Assembly.GetType(names[0]);
+        var type = singles.Keys.FirstOrDefault(t => t.Name == names[0]) ?? typeof(game_manager_script).Assembly.GetType(names[0])
+            ?? typeof(Camera).Assembly.GetType("UnityEngine." + names[0]);
         object value = type == null ? null : singles.GetValueOrDefault(type);
         for (int i = 1; i < names.Length; i++)
         {
