@@ -24,14 +24,6 @@ public class battle_tests
         return prefs;
     }
 
-    /// <summary>No exception but the one GetInternetTime throws when no time server answers.</summary>
-    static void no_exception(game_run game)
-    {
-        var lines = game.output.Replace("\r", "").Split('\n');
-        for (int i = 0; i < lines.Length; i++)
-            if (lines[i].StartsWith("Exception: ")) Assert.Contains("GetInternetTime", string.Join("\n", lines.Skip(i).Take(6)));
-    }
-
     /// <summary>Writes one key into the profile between two starts.</summary>
     static void set_pref(game_run game, string key, string value)
     {
@@ -52,7 +44,7 @@ public class battle_tests
         game.run("wait 3\n" + show("Camera.main.rect", "artifact_script.artifact_atk_bonus", "monster_script.monster_1_atk_start_bool",
             "monster_script.monster_2_atk_start_bool", "damage_num_script.damage_num_1_text.text", "game_manager_script.game_sub_stage",
             "game_manager_script.game_state", "monster_script.tutorial_set_1.activeSelf"));
-        no_exception(game);
+        game.no_exception();
         Assert.Contains("loading 100%", game.output);
         Assert.Equal("(x:0.00, y:0.00, width:1.00, height:1.00)", game.shown("Camera.main.rect"));
         // "a34": 60 for three stars and 4 levels of 20, as loaded at boot.
@@ -71,7 +63,7 @@ public class battle_tests
         var game = new game_run(team());
         game.run("wait 40\n" + show("game_manager_script.game_stage", "game_manager_script.game_stage_best",
             "game_manager_script.gold_total", "game_manager_script.gold_total_text.text"));
-        no_exception(game);
+        game.no_exception();
         Assert.Equal("2", game.shown("game_manager_script.game_stage"));
         Assert.Equal("2", game.shown("game_manager_script.game_stage_best"));
         Assert.Equal("2", game.pref("GAME_STAGE_BEST"));
@@ -91,7 +83,7 @@ public class battle_tests
             + "castle_script boss_btn_click\n" + show("castle_script.castle_boss_bar_start_bool", "game_manager_script.game_sub_stage")
             + "castle_script give_up_btn_click\n" + show("game_manager_script.game_sub_stage", "castle_script.castle_hp_max")
             + "castle_script boss_btn_click\ngame_manager_script menu_click map\ngame_manager_script menu_click main\nquit\n");
-        no_exception(game);
+        game.no_exception();
         // The boss timer runs out after 30 seconds: back to sub-stage 9 with the boss button.
         Assert.Equal(new[] { "True", "False" }, all_shown(game, "castle_script.boss_time_set.activeSelf"));
         Assert.Equal("True", game.shown("castle_script.give_up_btn_obj.activeSelf"));
@@ -117,7 +109,7 @@ public class battle_tests
             + "game_manager_script menu_click main\n" + show("game_manager_script.gold_total", "game_manager_script.mana_total")
             + "effect_manager box_click\nwait 6\n"
             + show("effect_manager.box_btn_obj.activeSelf", "game_manager_script.gem_total_text.text", "game_manager_script.mana_total", "game_manager_script.gold_total"));
-        no_exception(game);
+        game.no_exception();
         Assert.Equal(new[] { "True", "False" }, all_shown(game, "effect_manager.box_btn_obj.activeSelf"));
         // Refused on the shop screen; then 2 + 2 + 1 gems, mana as the pool of ten frees up, and
         // gold times 30 in the last waves.
@@ -137,13 +129,13 @@ public class battle_tests
             + show("game_manager_script.show_ad_canvas.activeSelf", "game_manager_script.game_state") + "game_manager_script ad_canvas_hide\n"
             + show("game_manager_script.show_ad_canvas.activeSelf", "game_manager_script.game_state")
             + "game_manager_script dps_btn_click\nwait 0.1\n" + show("game_manager_script.show_ad_canvas.activeSelf"));
-        no_exception(game);
+        game.no_exception();
         Assert.Equal(new[] { "False", "True", "False", "True" }, all_shown(game, "game_manager_script.show_ad_canvas.activeSelf"));
         Assert.Equal(new[] { "wait_ad", "main" }, all_shown(game, "game_manager_script.game_state"));
 
         var empty = new game_run(team(1, 1, "SLOT_1_MONSTER_NUM=0"));
         empty.run("wait 125\ngame_manager_script dps_btn_click\nwait 0.1\n" + show("game_manager_script.show_ad_canvas.activeSelf"));
-        no_exception(empty);
+        empty.no_exception();
         Assert.Equal("False", empty.shown("game_manager_script.show_ad_canvas.activeSelf"));
     }
 
@@ -158,7 +150,7 @@ public class battle_tests
         // Half an hour away: the conquest bonus (a fifth of its 45 gold a minute) but no gold popup.
         set_pref(game, "SAVE_GAME_CLOSE_TIME", DateTime.Now.AddMinutes(-30).ToString("s"));
         game.run("wait 1\n" + show("game_manager_script.login_bonus_pop.activeSelf", "invasion_script.invasion_bonus_gold", "game_manager_script.gold_total"));
-        no_exception(game);
+        game.no_exception();
         Assert.Equal("False", game.shown("game_manager_script.login_bonus_pop.activeSelf"));
         Assert.Equal("270", game.shown("invasion_script.invasion_bonus_gold"));
         var gold = decimal.Parse(game.shown("game_manager_script.gold_total"));
@@ -168,7 +160,7 @@ public class battle_tests
         game.run("wait 1\n" + show("game_manager_script.login_bonus_pop.activeSelf", "game_manager_script.login_bonus_gold_text.text",
             "game_manager_script.gold_total") + "game_manager_script invasion_bonus_pop_close\ninvasion_script invasion_bonus_click\n"
             + show("game_manager_script.login_bonus_pop.activeSelf", "game_manager_script.gold_total"));
-        no_exception(game);
+        game.no_exception();
         Assert.Equal(new[] { "True", "False" }, all_shown(game, "game_manager_script.login_bonus_pop.activeSelf"));
         Assert.Equal("100.8K", game.shown("game_manager_script.login_bonus_gold_text.text"));
         // The conquest bonus, a fifth of 45 gold for each of the day's 1440 minutes.
@@ -182,7 +174,7 @@ public class battle_tests
         game.run("game_manager_script speed_2_click\n" + show("Time.timeScale") + "game_manager_script speed_2_click\n" + show("Time.timeScale")
             + "game_manager_script speed_2_click\nshow Time.timeScale\ngame_manager_script test_gold_up\n"
             + show("game_manager_script.gold_total_text.text", "game_manager_script.gem_total_text.text"));
-        no_exception(game);
+        game.no_exception();
         Assert.Contains("Time.timeScale = 1.5\nTime.timeScale = 2\nTime.timeScale = 1\n", game.output.Replace("\r", ""));
         Assert.Equal("1005K", game.shown("game_manager_script.gold_total_text.text"));
         Assert.Equal("10050", game.shown("game_manager_script.gem_total_text.text"));
@@ -201,7 +193,7 @@ public class battle_tests
         game.run(show("game_manager_script.game_sub_stage", "game_manager_script.gold_total", "castle_script.stage_sub_num_text.text")
             + "game_manager_script reset\nwait 1\n"
             + show("game_manager_script.gold_total", "game_manager_script.slot_1_monster_num", "monster_script.tutorial_set_1.activeSelf"));
-        no_exception(game);
+        game.no_exception();
         Assert.Contains("game_manager_script.game_sub_stage = " + sub_stage, game.output);
         Assert.Equal(sub_stage, game.shown("castle_script.stage_sub_num_text.text"));
         Assert.Equal("1000", game.shown("game_manager_script.gold_total"));
