@@ -80,6 +80,8 @@ public static class host
             foreach (var type in play_scene_scripts) singles[type] = add_script(type, type.Name, false);
             add_script(typeof(btn_script), "button", true);
             foreach (var script in singles.Values) wire(script);
+            // One popup behind two scripts' fields: the back key checks the invasion's quit popup.
+            ((game_manager_script)singles[typeof(game_manager_script)]).invasion_end_pop_obj = ((invasion_script)singles[typeof(invasion_script)]).invasion_end_pop_obj;
         }
         foreach (var go in GameObject.all.ToArray())
             if (go.activeSelf && !go.was_active) first_activate(go);
@@ -204,8 +206,9 @@ public static class host
     /// messages, OnPreCull, end-of-frame coroutines.</summary>
     public static void frame()
     {
-        // game_manager_script loads the save in its Start, which the other scripts' Start read.
-        var starting = pending_start.OrderBy(s => !(s is game_manager_script)).ToArray();
+        // game_manager_script loads the save in its Start, which the other scripts' Start read;
+        // invasion_script's Start sets the castle rewards that the map drawn by that load reads.
+        var starting = pending_start.OrderBy(s => s is invasion_script ? 0 : s is game_manager_script ? 1 : 2).ToArray();
         pending_start.Clear();
         foreach (var script in starting) call(script, "Start");
 

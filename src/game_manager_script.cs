@@ -1074,10 +1074,11 @@ public class game_manager_script : MonoBehaviour
 
         while (true)
         {
-            // The refill ends once the seconds counted here plus the offline seconds reach one
-            // 300-second period, or once the player already holds 5 points. For example, progress
-            // 40 plus 280 offline seconds gives 320, so the refill completes.
-            if ((battle_point_time_progress + comback_second_battle_point) >= 300 || battle_point >= 5)
+            // The refill ends once the seconds counted here plus the offline seconds and the
+            // remainder carried from the last refill reach one 300-second period, or once the
+            // player already holds 5 points. For example, progress 40 plus 280 offline seconds
+            // gives 320, so the refill completes.
+            if ((battle_point_time_progress + comback_second_battle_point + battle_point_remaider_int) >= 300 || battle_point >= 5)
             {
                 battle_point_remaider_int = 0;
                 print("!!!!! battle_point_up!!!!");

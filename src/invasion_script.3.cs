@@ -639,7 +639,7 @@ public partial class invasion_script : MonoBehaviour {
             }
             else if (what == "42")
             {
-                select_pop_gold = castle_2_3_gold;
+                select_pop_gold = castle_2_4_gold;
                 castle_select_num = UnityEngine.Random.Range(2, 6);
 
                 csstle_hp_num_int = 42;
@@ -1191,7 +1191,7 @@ public partial class invasion_script : MonoBehaviour {
             else if (what == "80")
             {
 
-                select_pop_gold = castle_3_3_gold;
+                select_pop_gold = castle_3_4_gold;
                 castle_select_num = UnityEngine.Random.Range(2, 6);
 
                 csstle_hp_num_int = 80;
@@ -1739,7 +1739,7 @@ public partial class invasion_script : MonoBehaviour {
             }
             else if (what == "118")
             {
-                select_pop_gold = castle_4_3_gold;
+                select_pop_gold = castle_4_4_gold;
                 castle_select_num = UnityEngine.Random.Range(2, 6);
 
                 csstle_hp_num_int = 118;

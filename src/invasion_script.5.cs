@@ -1165,9 +1165,7 @@ public partial class invasion_script : MonoBehaviour
             invasion_castle_4_25_Image.sprite = invasion_castle_sprite_script.sprite_img[4];
             invasion_castle_4_25_gold_text.color = color_yellow;
 
-            // Castle 4_26 is given the mana-target sprite 5 here. However, its own block at 140
-            // treats it as a gold castle with sprite 2.
-            invasion_castle_4_26_Image.sprite = invasion_castle_sprite_script.sprite_img[5];
+            invasion_castle_4_26_Image.sprite = invasion_castle_sprite_script.sprite_img[1];
         }
         if(game_manager_script.invasion_clear_int >= 140){
             invasion_castle_4_26_gold_text.text = "" + castle_4_26_gold;
@@ -1196,9 +1194,7 @@ public partial class invasion_script : MonoBehaviour
         if(game_manager_script.invasion_clear_int >= 143){
             invasion_castle_4_29_gold_text.text = "" + castle_4_29_gold;
             invation_total_gold += castle_4_29_gold;
-            // Castle 4_29 is a gold castle, yet it is given sprite 6 when cleared here, unlike the
-            // sprite 2 used by the other gold castles.
-            invasion_castle_4_29_Image.sprite = invasion_castle_sprite_script.sprite_img[6];
+            invasion_castle_4_29_Image.sprite = invasion_castle_sprite_script.sprite_img[2];
             invasion_castle_4_29_gold_text.color = color_yellow;
 
             invasion_castle_4_30_Image.sprite = invasion_castle_sprite_script.sprite_img[3];
