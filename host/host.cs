@@ -34,9 +34,11 @@ public static class host
 
     /// <summary>Fields that hold one object of the scene with another script's field: the options'
     /// sound is the effects' source; the main monster panel's texts are written by text_script and
-    /// the slots' names by monster_pop_script, and read by monster_script and monster_pop_script.</summary>
+    /// the slots' names by monster_pop_script, and read by monster_script and monster_pop_script;
+    /// the back key checks the invasion's quit popup.</summary>
     static readonly string[,] shared_objects = {
         { "option_script.sound_AudioSource", "sound_script.sound_manager_AudioSource" },
+        { "game_manager_script.invasion_end_pop_obj", "invasion_script.invasion_end_pop_obj" },
         { "monster_script.monster_name_main_text", "text_script.text_monster_name" },
         { "monster_pop_script.main_monstter_name_text", "text_script.text_monster_name" },
         { "monster_pop_script.main_monstter_atk_text", "text_script.text_monster_atk_text" },
