@@ -31,6 +31,7 @@ public static class host
     static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
     static readonly List<MonoBehaviour> pending_start = new List<MonoBehaviour>();
     static HashSet<FieldInfo> shown_on_demand;
+    static double game_time;
 
     /// <summary>Fields that hold one object of the scene with another script's field: the options'
     /// sound is the effects' source; the main monster panel's texts are written by text_script and
@@ -251,7 +252,9 @@ public static class host
         foreach (var script in starting) call(script, "Start");
 
         Time.deltaTime = fixed_step * Time.timeScale;
-        Time.time += Time.deltaTime;
+        // Game time adds up in double, so that 50 steps of 0.02 s make one second, as in Unity.
+        game_time += 0.02 * Time.timeScale;
+        Time.time = (float)game_time;
         foreach (var script in running_behaviours()) call(script, "FixedUpdate");
         foreach (var script in running_behaviours()) call(script, "Update");
         Coroutine.run_all(false);

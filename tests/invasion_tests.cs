@@ -162,9 +162,9 @@ invasion_script scroll_1_view
 invasion_script castle_click a
 show invasion_script.tower_pop_obj.activeSelf
 invasion_script invasion_battle_click
-wait 3
+wait 2.9
 show invasion_script.invasion_time_text.text
-wait 62
+wait 62.1
 show invasion_script.invasion_win_tower_pop.activeSelf
 show invasion_script.tower_win_flag_text.text
 show invasion_script.tower_award_mana_text.text

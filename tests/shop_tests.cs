@@ -51,7 +51,7 @@ show game_manager_script.gem_total
 shop_script bonus_pop_close
 shop_script x2_btn_click
 show shop_script.x2_int
-wait 3
+wait 2.5
 show shop_script.shop_bonus_btn.activeSelf
 show shop_script.shop_bonus_time_text.text
 show shop_script.top_x2_text.text
