@@ -63,8 +63,11 @@ public static class host
 
     static void set_field(string path, object value) => scene_field(path, out var script).SetValue(script, value);
 
-    /// <summary>Buttons that the scene shows from the start; a timer only hides them while it counts.</summary>
-    static readonly string[] shown_at_start = { "shop_script.shop_bonus_btn", "shop_script.shop_ad_atk_btn_obj" };
+    /// <summary>Buttons that the scene shows from the start; a timer only hides them while it counts.
+    /// The artifact screen opens in level-up mode: the slots' level buttons and the sell toggle.</summary>
+    static readonly string[] shown_at_start = { "shop_script.shop_bonus_btn", "shop_script.shop_ad_atk_btn_obj",
+        "artifact_script.slot_1_up_btn", "artifact_script.slot_2_up_btn", "artifact_script.slot_3_up_btn", "artifact_script.slot_4_up_btn",
+        "artifact_script.slot_5_up_btn", "artifact_script.slot_6_up_btn", "artifact_script.slot_7_up_btn", "artifact_script.sell_btn" };
 
     public static int Main()
     {

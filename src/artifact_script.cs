@@ -133,7 +133,7 @@ public class artifact_script : MonoBehaviour
     public Text slot_5_sell_text, slot_6_sell_text, slot_7_sell_text;
 
     // Use this for initialization
-    void Start()
+    void Awake()
 	{
 		// All three waits are shared by the roll, upgrade flash and hit effect animations.
 		wait_002 = new WaitForSeconds(0.02f);
@@ -894,6 +894,7 @@ public class artifact_script : MonoBehaviour
         game_manager_script.game_manager_script_singleton.achieve_chk_artifact(1);
         canvas_artfact_dice_particle.SetActive(false);
         artifact_pop_ok_btn.SetActive(true);
+        artifact_get_start_bool = false;
     }
 
     /// <summary>

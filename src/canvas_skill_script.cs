@@ -246,10 +246,6 @@ public class canvas_skill_script : MonoBehaviour
     public sprite_script hit_effect_sprite_script;
     float hit_effect_y_pos;
 
-    /// <summary>
-    /// The buy-cost texts show whatever the cost fields hold at this point. Those fields are
-    /// assigned in skill_pop_first_set.
-    /// </summary>
     void Start()
     {
         skill_buy_btn_set();
@@ -257,17 +253,6 @@ public class canvas_skill_script : MonoBehaviour
         wait_025 = new WaitForSeconds(0.025f);
         wait_002 = new WaitForSeconds(0.02f);
         wait_003 = new WaitForSeconds(0.03f);
-
-        skill_1_buy_cost.text = skill_1_cost + "";
-        skill_2_buy_cost.text = skill_2_cost + "";
-        skill_3_buy_cost.text = skill_3_cost + "";
-        skill_4_buy_cost.text = skill_4_cost + "";
-        skill_5_buy_cost.text = skill_5_cost + "";
-        skill_6_buy_cost.text = skill_6_cost + "";
-        skill_7_buy_cost.text = skill_7_cost + "";
-        skill_8_buy_cost.text = skill_8_cost + "";
-        skill_9_buy_cost.text = skill_9_cost + "";
-        skill_10_buy_cost.text = skill_10_cost + "";
     }
 
     /// <summary>
@@ -407,6 +392,17 @@ public class canvas_skill_script : MonoBehaviour
         skill_8_cost = 8000;
         skill_9_cost = 90000;
         skill_10_cost = 90000;
+
+        skill_1_buy_cost.text = skill_1_cost + "";
+        skill_2_buy_cost.text = skill_2_cost + "";
+        skill_3_buy_cost.text = skill_3_cost + "";
+        skill_4_buy_cost.text = skill_4_cost + "";
+        skill_5_buy_cost.text = skill_5_cost + "";
+        skill_6_buy_cost.text = skill_6_cost + "";
+        skill_7_buy_cost.text = skill_7_cost + "";
+        skill_8_buy_cost.text = skill_8_cost + "";
+        skill_9_buy_cost.text = skill_9_cost + "";
+        skill_10_buy_cost.text = skill_10_cost + "";
 
         // Per-level upgrade base prices. They feed base * (1 + level²).
         skill_1_up_cost = 100;
