@@ -133,7 +133,7 @@ public class artifact_script : MonoBehaviour
     public Text slot_5_sell_text, slot_6_sell_text, slot_7_sell_text;
 
     // Use this for initialization
-    void Awake()
+    void Start()
 	{
 		// All three waits are shared by the roll, upgrade flash and hit effect animations.
 		wait_002 = new WaitForSeconds(0.02f);
