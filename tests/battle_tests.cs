@@ -31,10 +31,6 @@ public class battle_tests
         File.WriteAllLines(game.prefs_file, lines.Append(key + "\t" + Uri.EscapeDataString(value)));
     }
 
-    /// <summary>Every value shown for a path, in order.</summary>
-    static string[] all_shown(game_run game, string path) => game.output.Replace("\r", "").Split('\n')
-        .Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3)).ToArray();
-
     static string show(params string[] paths) => string.Concat(paths.Select(p => "show " + p + "\n"));
 
     [Fact]
@@ -85,12 +81,12 @@ public class battle_tests
             + "castle_script boss_btn_click\ngame_manager_script menu_click map\ngame_manager_script menu_click main\nquit\n");
         game.no_exception();
         // The boss timer runs out after 30 seconds: back to sub-stage 9 with the boss button.
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "castle_script.boss_time_set.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("castle_script.boss_time_set.activeSelf"));
         Assert.Equal("True", game.shown("castle_script.give_up_btn_obj.activeSelf"));
         // boss_back_stage outside a boss fight changes nothing; the boss button starts the fight,
         // giving up ends it on sub-stage 9's castle, (30*3+9)*30*(30*2+9).
-        Assert.Equal(new[] { "True", "True" }, all_shown(game, "castle_script.boss_battle_btn.activeSelf"));
-        Assert.Equal(new[] { "9", "9", "10", "9" }, all_shown(game, "game_manager_script.game_sub_stage"));
+        Assert.Equal(new[] { "True", "True" }, game.all_shown("castle_script.boss_battle_btn.activeSelf"));
+        Assert.Equal(new[] { "9", "9", "10", "9" }, game.all_shown("game_manager_script.game_sub_stage"));
         Assert.Equal("True", game.shown("castle_script.castle_boss_bar_start_bool"));
         Assert.Equal("204930", game.shown("castle_script.castle_hp_max"));
         // Leaving for the map mid-fight sends the castle back to sub-stage 9; the best stage stays.
@@ -110,13 +106,13 @@ public class battle_tests
             + "effect_manager box_click\nwait 6\n"
             + show("effect_manager.box_btn_obj.activeSelf", "game_manager_script.gem_total_text.text", "game_manager_script.mana_total", "game_manager_script.gold_total"));
         game.no_exception();
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "effect_manager.box_btn_obj.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("effect_manager.box_btn_obj.activeSelf"));
         // Refused on the shop screen; then 2 + 2 + 1 gems, mana as the pool of ten frees up, and
         // gold times 30 in the last waves.
         Assert.Equal("50", game.shown("game_manager_script.gem_total"));
         Assert.Equal("55", game.shown("game_manager_script.gem_total_text.text"));
-        var mana = all_shown(game, "game_manager_script.mana_total").Select(long.Parse).ToArray();
-        var gold = all_shown(game, "game_manager_script.gold_total").Select(decimal.Parse).ToArray();
+        var mana = game.all_shown("game_manager_script.mana_total").Select(long.Parse).ToArray();
+        var gold = game.all_shown("game_manager_script.gold_total").Select(decimal.Parse).ToArray();
         Assert.True(mana[1] >= mana[0] + 10, string.Join(" ", mana));
         Assert.True(gold[1] > gold[0] + 1000, string.Join(" ", gold));
     }
@@ -130,8 +126,8 @@ public class battle_tests
             + show("game_manager_script.show_ad_canvas.activeSelf", "game_manager_script.game_state")
             + "game_manager_script dps_btn_click\nwait 0.1\n" + show("game_manager_script.show_ad_canvas.activeSelf"));
         game.no_exception();
-        Assert.Equal(new[] { "False", "True", "False", "True" }, all_shown(game, "game_manager_script.show_ad_canvas.activeSelf"));
-        Assert.Equal(new[] { "wait_ad", "main" }, all_shown(game, "game_manager_script.game_state"));
+        Assert.Equal(new[] { "False", "True", "False", "True" }, game.all_shown("game_manager_script.show_ad_canvas.activeSelf"));
+        Assert.Equal(new[] { "wait_ad", "main" }, game.all_shown("game_manager_script.game_state"));
 
         var empty = new game_run(team(1, 1, "SLOT_1_MONSTER_NUM=0"));
         empty.run("wait 125\ngame_manager_script dps_btn_click\nwait 0.1\n" + show("game_manager_script.show_ad_canvas.activeSelf"));
@@ -161,10 +157,10 @@ public class battle_tests
             "game_manager_script.gold_total") + "game_manager_script invasion_bonus_pop_close\ninvasion_script invasion_bonus_click\n"
             + show("game_manager_script.login_bonus_pop.activeSelf", "game_manager_script.gold_total"));
         game.no_exception();
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "game_manager_script.login_bonus_pop.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("game_manager_script.login_bonus_pop.activeSelf"));
         Assert.Equal("100.8K", game.shown("game_manager_script.login_bonus_gold_text.text"));
         // The conquest bonus, a fifth of 45 gold for each of the day's 1440 minutes.
-        Assert.Equal(new[] { gold + 100800, gold + 100800 + 12960 }, all_shown(game, "game_manager_script.gold_total").Select(decimal.Parse));
+        Assert.Equal(new[] { gold + 100800, gold + 100800 + 12960 }, game.all_shown("game_manager_script.gold_total").Select(decimal.Parse));
     }
 
     [Fact]

@@ -63,6 +63,10 @@ public class game_run
         return line.Substring(path.Length + 3).TrimEnd('\r');
     }
 
+    /// <summary>Every value shown for a path, in order.</summary>
+    public List<string> all_shown(string path) => output.Replace("\r", "").Split('\n')
+        .Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3)).ToList();
+
     /// <summary>The saved value of a PlayerPrefs key.</summary>
     public string pref(string key)
     {

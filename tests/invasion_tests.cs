@@ -22,10 +22,6 @@ public class invasion_tests
 
     static string closed_minutes_ago(int minutes) => DateTime.Now.AddMinutes(-minutes).ToString();
 
-    /// <summary>Every value shown for path, in order.</summary>
-    static string[] shown_all(game_run game, string path) =>
-        game.output.Split('\n').Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3).TrimEnd('\r')).ToArray();
-
     [Fact]
     public void won_battle_spends_a_point_clears_the_castle_and_pays_its_income()
     {
@@ -105,7 +101,7 @@ show game_manager_script.invasion_clear_int
 show game_manager_script.battle_point
 ");
         game.no_exception();
-        Assert.Equal(new[] { "True", "False", "False" }, shown_all(game, "invasion_script.invasion_end_pop_obj.activeSelf"));
+        Assert.Equal(new[] { "True", "False", "False" }, game.all_shown("invasion_script.invasion_end_pop_obj.activeSelf"));
         Assert.Equal("True", game.shown("invasion_script.canvas_invasion_lose.activeSelf"));
         Assert.Equal("False", game.shown("invasion_script.invasion_start_bool"));
         Assert.Equal("True", game.shown("invasion_script.invasion_first_set.activeSelf"));
@@ -136,7 +132,7 @@ show invasion_script.invasion_zone_clear_pop.activeSelf
 ");
         game.no_exception();
         Assert.Equal("True", game.shown("invasion_script.pop_monster_obj.activeSelf"));
-        Assert.Equal(new[] { "True", "False" }, shown_all(game, "invasion_script.invasion_zone_clear_pop.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("invasion_script.invasion_zone_clear_pop.activeSelf"));
         Assert.Equal("500", game.shown("invasion_script.invasion_zone_clear_pop_gem_text.text"));
         Assert.Equal("510", game.shown("game_manager_script.gem_total"));
         Assert.Equal("True", game.shown("invasion_script.tower_a_obj.activeSelf"));
@@ -280,8 +276,8 @@ show game_manager_script.battle_point
         Assert.Contains("battle_point_time_text.color = " + red, game.output);
         Assert.Equal(white, game.shown("invasion_script.battle_point_no_text.color"));
         Assert.Equal("False", game.shown("invasion_script.invasion_battle_set.activeSelf"));
-        Assert.Equal(new[] { "0", "1", "4" }, shown_all(game, "game_manager_script.battle_point"));
-        Assert.Equal(new[] { "1 / 5", "5 / 5" }, shown_all(game, "invasion_script.battle_point_text.text"));
+        Assert.Equal(new[] { "0", "1", "4" }, game.all_shown("game_manager_script.battle_point"));
+        Assert.Equal(new[] { "1 / 5", "5 / 5" }, game.all_shown("invasion_script.battle_point_text.text"));
         Assert.Equal("False", game.shown("invasion_script.battle_point_ad_obj.activeSelf"));
         Assert.Equal("4", game.pref("BATTLE_POINT"));
 
@@ -309,7 +305,7 @@ show game_manager_script.battle_point_time_text.text
 ");
         game.no_exception();
         // 100 + 600 seconds: two points, and 100 seconds toward the third.
-        Assert.Equal(new[] { "3", "4" }, shown_all(game, "game_manager_script.battle_point"));
+        Assert.Equal(new[] { "3", "4" }, game.all_shown("game_manager_script.battle_point"));
         Assert.DoesNotContain("-", game.shown("game_manager_script.battle_point_time_text.text"));
     }
 }

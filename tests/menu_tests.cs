@@ -8,10 +8,6 @@ using Xunit;
 /// 20 (ads and banner) and 25 (achievements and leaderboard), each from the start through the host.</summary>
 public class menu_tests
 {
-    /// <summary>Every value shown for a path, in order.</summary>
-    static string[] all_shown(game_run game, string path) =>
-        game.output.Split('\n').Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3).TrimEnd('\r')).ToArray();
-
     /// <summary>Two monsters in slots 1 and 2, past the tutorial.</summary>
     static Dictionary<string, string> team(params string[] more)
     {
@@ -42,8 +38,8 @@ public class menu_tests
             + "show game_manager_script.x_btn_obj.activeSelf\ngame_manager_script menu_click quit\ngame_manager_script game_quit\nwait 1\n"
             + "show game_manager_script.gold_total\n");
         game.no_exception();
-        Assert.Equal(menus.Select(m => m.what).Concat(new[] { "main", "quit", "main" }), all_shown(game, gm + "game_state"));
-        foreach (var m in menus) Assert.Equal("True", all_shown(game, m.look)[0]);
+        Assert.Equal(menus.Select(m => m.what).Concat(new[] { "main", "quit", "main" }), game.all_shown(gm + "game_state"));
+        foreach (var m in menus) Assert.Equal("True", game.all_shown(m.look)[0]);
         Assert.Equal("True", game.shown(gm + "canvas_quit_pop.activeSelf"));
         Assert.Equal("False", game.shown(gm + "x_btn_obj.activeSelf"));
         // game_quit saves and ends the program: nothing after it runs.
@@ -65,7 +61,7 @@ public class menu_tests
         Assert.Equal("False", game.shown("game_manager_script.canvas_daily_pop.activeSelf"));
         Assert.Equal("True", game.shown("game_manager_script.show_ad_canvas.activeSelf"));
         // The ad screen closes to main; two presses within 0.2 s open the quit popup only once.
-        Assert.Equal(new[] { "main", "quit" }, all_shown(game, "game_manager_script.game_state"));
+        Assert.Equal(new[] { "main", "quit" }, game.all_shown("game_manager_script.game_state"));
 
         var empty = new game_run(new Dictionary<string, string> { ["PLAYER_LV"] = "3", ["GOLD_TOTAL"] = "5000", ["MANA_TOTAL"] = "0" });
         empty.run("wait 1\nkey Escape\nwait 0.3\nshow game_manager_script.game_state\nshow game_manager_script.canvas_quit_pop.activeSelf\n");
@@ -149,9 +145,9 @@ public class menu_tests
             + "game_manager_script daily_pop_close\nshow game_manager_script.canvas_daily_pop.activeSelf\n"
             + "game_manager_script daily_pop_open\nwait 1\nshow game_manager_script.game_state\n");
         game.no_exception();
-        Assert.Equal(new[] { "False", "False" }, all_shown(game, "game_manager_script.canvas_daily_pop.activeSelf"));
-        Assert.Equal(new[] { "10", "10" }, all_shown(game, "game_manager_script.monster_revive_scroll"));
-        Assert.Equal(new[] { "daily_pop", "daily_pop" }, all_shown(game, "game_manager_script.game_state"));
+        Assert.Equal(new[] { "False", "False" }, game.all_shown("game_manager_script.canvas_daily_pop.activeSelf"));
+        Assert.Equal(new[] { "10", "10" }, game.all_shown("game_manager_script.monster_revive_scroll"));
+        Assert.Equal(new[] { "daily_pop", "daily_pop" }, game.all_shown("game_manager_script.game_state"));
         Assert.Equal("True", game.shown("game_manager_script.daily_old_frame_1.activeSelf"));
         Assert.Equal("1", game.pref("DAILY_BONUS_INT"));
     }
@@ -206,18 +202,18 @@ public class menu_tests
             + "game_manager_script admob_hide\nshow admob_script.bannerView.shown\n");
         game.no_exception();
         // Battle points: 4, then 5 and no more.
-        Assert.Equal(new[] { "5", "5" }, all_shown(game, gm + "battle_point"));
+        Assert.Equal(new[] { "5", "5" }, game.all_shown(gm + "battle_point"));
         Assert.Equal("2", game.shown("shop_script.x2_int"));
         Assert.Equal("True", game.shown("shop_script.top_x2_obj.activeSelf"));
         // An ad of no known name pays nothing; the bonus pays stage 10 * (30 + (1+2+1)*5) * 60 gold, 10*5+3 mana, 10+1 gems.
-        var gold = all_shown(game, gm + "gold_total").Select(decimal.Parse).ToArray();
+        var gold = game.all_shown(gm + "gold_total").Select(decimal.Parse).ToArray();
         Assert.Equal(gold[0], gold[1]);
         Assert.Equal(gold[1] + 30000, gold[2]);
-        Assert.Equal(new[] { "0", "0", "11" }, all_shown(game, gm + "gem_total"));
+        Assert.Equal(new[] { "0", "0", "11" }, game.all_shown(gm + "gem_total"));
         Assert.Equal("53", game.shown(gm + "mana_total"));
         Assert.Equal("True", game.shown("shop_script.bonus_pop_obj.activeSelf"));
         Assert.Equal("wait_ad", game.shown(gm + "game_state"));
-        Assert.Equal(new[] { "False", "True", "False", "True", "False" }, all_shown(game, "admob_script.bannerView.shown"));
+        Assert.Equal(new[] { "False", "True", "False", "True", "False" }, game.all_shown("admob_script.bannerView.shown"));
         Assert.Equal("False", game.shown(gm + "show_ad_canvas.activeSelf"));
         Assert.Equal("5", game.pref("BATTLE_POINT"));
         Assert.Equal("1", game.pref("X2_INT"));

@@ -24,10 +24,6 @@ public class monster_tests
 
     static string times(int count, string lines) => string.Concat(Enumerable.Repeat(lines, count));
 
-    /// <summary>Every value shown for path, in order.</summary>
-    static List<string> all_shown(game_run game, string path) => game.output.Split('\n')
-        .Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3).TrimEnd('\r')).ToList();
-
     /// <summary>Runs the taps with a show of each path after every tap and returns the index of the
     /// first tap whose shown values pass the test. The rolls are seeded, so a new start on the same
     /// profile repeats them: a test replays that many taps to reach the outcome it needs.</summary>
@@ -35,7 +31,7 @@ public class monster_tests
     {
         var game = new game_run(prefs);
         game.run(times(count, tap + "\n" + string.Concat(paths.Select(p => "show " + p + "\n"))));
-        var shown = paths.Select(p => all_shown(game, p)).ToArray();
+        var shown = paths.Select(p => game.all_shown(p)).ToArray();
         for (int i = 0; i < count; i++)
         {
             var values = shown.Select(s => s[i]).ToArray();
@@ -69,7 +65,7 @@ quit
         game.no_exception();
         // 0 to 1 and 1 to 2 cannot fail (slot 2 is empty); level 2 is the highest, so the third
         // tap opens the popup and costs nothing: 1000 - 30 - 84.
-        Assert.Equal("2", all_shown(game, "monster_script.monster_num")[0]);
+        Assert.Equal("2", game.all_shown("monster_script.monster_num")[0]);
         Assert.Equal("886", game.shown("game_manager_script.gold_total_text.text"));
         Assert.Equal("True", game.shown("monster_script.player_lv_no_pop.activeSelf"));
         Assert.Equal("True", game.shown("monster_script.monster_gold_btn_obj.activeSelf"));
@@ -77,7 +73,7 @@ quit
         // Level 2 sells for 24 x 2.5 gold a star.
         int star = int.Parse(game.shown("monster_script.monster_new_star"));
         Assert.Equal(60m * star, decimal.Parse(game.shown("monster_script.monster_final_gold")));
-        Assert.Equal("0", all_shown(game, "monster_script.monster_num")[1]);
+        Assert.Equal("0", game.all_shown("monster_script.monster_num")[1]);
         Assert.Equal(886m + 60 * star, decimal.Parse(game.shown("game_manager_script.gold_total")));
         Assert.Equal("+" + 60 * star, game.shown("monster_script.gold_plus_text.text"));
         Assert.Equal("30", game.shown("text_script.text_summon_gold_text.text"));
@@ -105,7 +101,7 @@ show game_manager_script.monster_revive_scroll_total_text.color
         short_game.no_exception();
         int level = int.Parse(short_game.shown("monster_script.remember_monster_failed_num"));
         int cost = Math.Max(1, (level - 10) * 2);
-        Assert.Equal(new[] { "0", "0" }, all_shown(short_game, "monster_script.monster_num"));
+        Assert.Equal(new[] { "0", "0" }, short_game.all_shown("monster_script.monster_num"));
         Assert.Equal(cost.ToString(), short_game.shown("monster_script.monster_revive_scroll_int"));
         Assert.Equal("1", short_game.shown("monster_script.monster_win_rate_plus"));
         Assert.Equal("True", short_game.shown("monster_script.monster_re_btn_obj.activeSelf"));
@@ -121,13 +117,13 @@ monster_script gold_get_click
 show monster_script.monster_win_rate_plus
 ");
         game.no_exception();
-        Assert.Equal(new[] { "0", level.ToString() }, all_shown(game, "monster_script.monster_num"));
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_script.monster_re_btn_obj.activeSelf"));
+        Assert.Equal(new[] { "0", level.ToString() }, game.all_shown("monster_script.monster_num"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_script.monster_re_btn_obj.activeSelf"));
         Assert.Equal("True", game.shown("monster_script.monster_regist_btn_obj.activeSelf"));
         Assert.Equal("3", game.shown("game_manager_script.monster_revive_scroll"));
         Assert.Equal("3", game.pref("MONSTER_REVIVE_SCROLL"));
         // A gold sale clears the bonus that the failure gave to the next rolls.
-        Assert.Equal(new[] { "1", "0" }, all_shown(game, "monster_script.monster_win_rate_plus"));
+        Assert.Equal(new[] { "1", "0" }, game.all_shown("monster_script.monster_win_rate_plus"));
     }
 
     // Job 5: tickets place a random unlocked level (a star ticket with 3 stars or more); a monster
@@ -161,13 +157,13 @@ show monster_script.monster_num
 show game_manager_script.ticket_ran
 ");
         game.no_exception();
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_script.ticket_set_obj.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_script.ticket_set_obj.activeSelf"));
         Assert.Equal("True", game.shown("monster_script.monster_mana_btn_obj.activeSelf"));
         var mana = game.shown("monster_script.monster_get_mana_text.text");
         Assert.Equal(mana, game.shown("game_manager_script.mana_total"));
         Assert.Equal("+" + mana, game.shown("monster_script.mana_plus_text.text"));
         Assert.Equal(mana, game.pref("MANA_TOTAL"));
-        var levels = all_shown(game, "monster_script.monster_num");
+        var levels = game.all_shown("monster_script.monster_num");
         Assert.Equal("0", levels[0]);
         Assert.InRange(int.Parse(levels[1]), 1, 39);
         Assert.Equal(levels[1], levels[2]);
@@ -199,13 +195,13 @@ monster_script gold_get_click
 show library_script.auto_thum_btn.activeSelf
 ");
         game.no_exception();
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_script.library_new_icon.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_script.library_new_icon.activeSelf"));
         Assert.Equal("True", game.shown("monster_script.library_pop_new_icon_7.activeSelf"));
         Assert.StartsWith("7. ", game.shown("monster_script.monster_high_name_text.text"));
         Assert.Equal("6", game.shown("monster_script.monster_num"));
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_script.monster_auto_tab_bool"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_script.monster_auto_tab_bool"));
         // The thumbnail of the finished run comes back once the monster is sold.
-        Assert.Equal(new[] { "False", "True" }, all_shown(game, "library_script.auto_thum_btn.activeSelf"));
+        Assert.Equal(new[] { "False", "True" }, game.all_shown("library_script.auto_thum_btn.activeSelf"));
     }
 
     // Job 5: the tutorial on a new profile, from the first summon to the first placed monster.
@@ -233,14 +229,14 @@ show game_manager_script.slot_1_monster_num
 show game_manager_script.battle_point
 ");
         game.no_exception();
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_script.tutorial_set_1.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_script.tutorial_set_1.activeSelf"));
         Assert.Equal("True", game.shown("monster_script.tutorial_set_2.activeSelf"));
         Assert.Equal("False", game.shown("monster_script.sell_btn_set.activeSelf"));
         // Tutorial summons cannot fail and give one star.
         Assert.Equal("2", game.shown("monster_script.monster_num"));
         Assert.Equal("1", game.shown("monster_script.monster_new_star"));
         Assert.Equal("True", game.shown("monster_script.tutorial_set_2_1.activeSelf"));
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_script.tutorial_set_3.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_script.tutorial_set_3.activeSelf"));
         Assert.Equal("True", game.shown("monster_script.tutorial_set_5.activeSelf"));
         Assert.Equal("2", game.shown("game_manager_script.slot_1_monster_num"));
         Assert.Equal("5", game.shown("game_manager_script.battle_point"));
@@ -282,8 +278,8 @@ show monster_script.canvas_monster_option_pop.activeSelf
         var skills = game.output.Split("text_script.monster_skill_0_text.text = ")[1].Split("\nmonster_script monster_option_pop_open")[0];
         Assert.NotEqual("", skills);
         Assert.StartsWith(game.shown("monster_script.option_change_pop_skill_text.text"), skills);
-        Assert.Equal(new[] { "True", "False", "False" }, all_shown(game, "monster_script.canvas_monster_option_pop.activeSelf"));
-        Assert.Equal(new[] { (cost - 1).ToString(), (cost - 1).ToString() }, all_shown(game, "game_manager_script.gem_total"));
+        Assert.Equal(new[] { "True", "False", "False" }, game.all_shown("monster_script.canvas_monster_option_pop.activeSelf"));
+        Assert.Equal(new[] { (cost - 1).ToString(), (cost - 1).ToString() }, game.all_shown("game_manager_script.gem_total"));
         Assert.Equal(int.Parse(first[1]) - 1, game.shown("monster_script.monster_skill").Length);
         Assert.Equal(first[0], game.shown("monster_script.monster_num"));
         Assert.Equal(first[1], game.shown("monster_script.monster_new_star"));
@@ -334,8 +330,8 @@ show monster_script.wait_monster_name_1.text
         Assert.Equal("main", game.shown("game_manager_script.game_state"));
         Assert.Equal("1. Slime", game.shown("monster_pop_script.slot_3_monster_name_text.text"));
         Assert.Equal("0", game.shown("monster_script.monster_num"));
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_pop_script.monster_change_pop.activeSelf"));
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_pop_script.monster_arrow_1_obj.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_pop_script.monster_change_pop.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_pop_script.monster_arrow_1_obj.activeSelf"));
         Assert.Equal("5. Skeleton Soldier", game.shown("monster_pop_script.monster_change_pop_name_left.text"));
         Assert.Equal("1. Slime", game.shown("monster_pop_script.monster_change_pop_name_right.text"));
         Assert.Equal(game.shown("text_script.text_monster_atk_text.text"), game.shown("monster_pop_script.monster_change_pop_atk_right.text"));
@@ -385,16 +381,16 @@ quit
         Assert.Equal("True", game.shown("monster_pop_script.monster_pop_canvas.activeSelf"));
         Assert.Equal("True", game.shown("monster_pop_script.slot_2_upgrade_btn.activeSelf"));
         Assert.Equal("False", game.shown("monster_pop_script.slot_3_upgrade_btn.activeSelf"));
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_pop_script.monster_arrow_1_obj.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_pop_script.monster_arrow_1_obj.activeSelf"));
         Assert.Equal("True", game.shown("monster_pop_script.monster_arrow_2_obj.activeSelf"));
         Assert.Equal("False", game.shown("monster_pop_script.skill_detail_1.activeSelf"));
         // The upgrade hides the details.
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "monster_pop_script.skill_detail_2.activeSelf"));
-        var gold = all_shown(game, "game_manager_script.gold_total").Select(decimal.Parse).ToArray();
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("monster_pop_script.skill_detail_2.activeSelf"));
+        var gold = game.all_shown("game_manager_script.gold_total").Select(decimal.Parse).ToArray();
         decimal cost = decimal.Parse(game.shown("monster_pop_script.slot_2_upgrade_cost"));
         Assert.Equal(2000m - cost, gold[1]);
         Assert.Equal("Lv.2", game.shown("monster_pop_script.slot_2_monster_lv_text.text"));
-        var attack = all_shown(game, "monster_pop_script.slot_2_monster_atk_text.text").Select(decimal.Parse).ToArray();
+        var attack = game.all_shown("monster_pop_script.slot_2_monster_atk_text.text").Select(decimal.Parse).ToArray();
         Assert.True(attack[1] > attack[0]);
         Assert.True(decimal.Parse(game.shown("monster_pop_script.slot_1_upgrade_cost")) > gold[1]);
         Assert.Equal(gold[1], gold[2]);
@@ -436,10 +432,10 @@ show monster_pop_script.slot_8_unlock_cost_text.color
 ");
         game.no_exception();
         Assert.Equal("False", game.shown("monster_pop_script.slot_lock_6.activeSelf"));
-        Assert.Equal(new[] { "False", "True", "False", "False", "False" }, all_shown(game, "monster_pop_script.slot_unlock_pop.activeSelf"));
+        Assert.Equal(new[] { "False", "True", "False", "False", "False" }, game.all_shown("monster_pop_script.slot_unlock_pop.activeSelf"));
         Assert.StartsWith("RGBA(1.000, 0.000, 0.000", game.shown("monster_pop_script.slot_7_unlock_cost_text.color"));
         Assert.Equal("1000", game.shown("monster_pop_script.slot_lock_cost.text"));
-        Assert.Equal(new[] { "2500", "1500" }, all_shown(game, "game_manager_script.gem_total"));
+        Assert.Equal(new[] { "2500", "1500" }, game.all_shown("game_manager_script.gem_total"));
         Assert.Equal("False", game.shown("monster_pop_script.slot_lock_7.activeSelf"));
         Assert.Equal("True", game.shown("monster_pop_script.slot_lock_8.activeSelf"));
         Assert.StartsWith("RGBA(1.000, 0.000, 0.000", game.shown("monster_pop_script.slot_8_unlock_cost_text.color"));
@@ -501,7 +497,7 @@ wait 1
 show monster_script.monster_num
 ");
         game.no_exception();
-        Assert.Equal(new[] { "0", "0" }, all_shown(game, "monster_script.monster_num"));
+        Assert.Equal(new[] { "0", "0" }, game.all_shown("monster_script.monster_num"));
         Assert.Equal("29", game.shown("game_manager_script.gold_total"));
         Assert.StartsWith("RGBA(1.000, 0.000, 0.000", game.shown("game_manager_script.gold_total_text.color"));
         Assert.StartsWith("RGBA(1.000, 0.000, 0.000", game.shown("text_script.text_summon_gold_text.color"));

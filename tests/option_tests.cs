@@ -16,10 +16,6 @@ public class option_tests
         ["SHOP_BUY_SAVE_STRING"] = "a", ["LANGUAGE_STRING"] = "ENGLISH",
     };
 
-    /// <summary>Every value shown for a path, in order.</summary>
-    static List<string> all_shown(game_run game, string path) =>
-        game.output.Split('\n').Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3).TrimEnd('\r')).ToList();
-
     [Fact]
     public void option_buttons_switch_language_music_sound_sign_in_and_open_the_services()
     {
@@ -45,14 +41,14 @@ wait 0.1
 option_script logout_btn_click
 ");
         game.no_exception();
-        Assert.Equal(languages, all_shown(game, "text_script.language_string"));
+        Assert.Equal(languages, game.all_shown("text_script.language_string"));
         // Each language lights its own button while it is chosen; at the end only the last one is lit.
         for (int i = 0; i < languages.Length; i++)
-            Assert.Equal("btn_languag_sprite_script[0]", all_shown(game, "option_script.btn_language_" + buttons[i] + "_image.sprite")[i == 0 ? 1 : 0]);
-        Assert.Equal("btn_languag_sprite_script[0]", all_shown(game, "option_script.btn_language_1_image.sprite")[0]);
+            Assert.Equal("btn_languag_sprite_script[0]", game.all_shown("option_script.btn_language_" + buttons[i] + "_image.sprite")[i == 0 ? 1 : 0]);
+        Assert.Equal("btn_languag_sprite_script[0]", game.all_shown("option_script.btn_language_1_image.sprite")[0]);
         for (int b = 1; b <= 6; b++)
             Assert.Equal("btn_languag_sprite_script[" + (b == 3 ? 0 : 1) + "]", game.shown("option_script.btn_language_" + b + "_image.sprite"));
-        Assert.Equal("google_login_sprite_script[1]", all_shown(game, "option_script.google_login_Image.sprite")[0]);
+        Assert.Equal("google_login_sprite_script[1]", game.all_shown("option_script.google_login_Image.sprite")[0]);
         Assert.Equal("1", game.shown("option_script.google_login"));
         Assert.Equal("google_login_sprite_script[0]", game.shown("option_script.google_login_Image.sprite"));
         Assert.Contains("best_stage = 4", game.output);
@@ -82,12 +78,12 @@ option_script logout_btn_click
             + "option_script sound_on_off on\ngame_manager_script menu_click option\n" + count
             + "show option_script.bgm_AudioSource.volume\noption_script bgm_on_off off\nshow option_script.bgm_AudioSource.volume\nshow option_script.btn_bgm_1_image.sprite\n");
         game.no_exception();
-        var counts = all_shown(game, "sound_script.sound_manager_AudioSource.play_count").Select(int.Parse).ToList();
+        var counts = game.all_shown("sound_script.sound_manager_AudioSource.play_count").Select(int.Parse).ToList();
         Assert.True(counts[1] > counts[0], "the menu and the summon play their sounds");
         Assert.Equal(counts[1], counts[2]);
         Assert.True(counts[3] > counts[2], "sound on plays again");
         Assert.Equal("btn_on_off_sprite_script[1]", game.shown("option_script.btn_sound_1_image.sprite"));
-        Assert.Equal(new[] { "1", "0" }, all_shown(game, "option_script.bgm_AudioSource.volume"));
+        Assert.Equal(new[] { "1", "0" }, game.all_shown("option_script.bgm_AudioSource.volume"));
         Assert.Equal("btn_on_off_sprite_script[1]", game.shown("option_script.btn_bgm_1_image.sprite"));
     }
 
@@ -122,8 +118,8 @@ show option_script.load_lock_time_text.text
         game.no_exception();
         Assert.Equal("True", game.shown("option_script.cloud_end_btn_obj.activeSelf"));
         Assert.Equal("5000", game.shown("game_manager_script.gold_total"));
-        Assert.Equal(new[] { "10300", "300" }, all_shown(game, "game_manager_script.gem_total_text.text"));
-        Assert.Equal(new[] { "5", "4" }, all_shown(game, "game_manager_script.slot_1_monster_lv"));
+        Assert.Equal(new[] { "10300", "300" }, game.all_shown("game_manager_script.gem_total_text.text"));
+        Assert.Equal(new[] { "5", "4" }, game.all_shown("game_manager_script.slot_1_monster_lv"));
         Assert.Equal("5000", game.shown("game_manager_script.gold_total_text.text"));
         Assert.Equal("True", game.shown("option_script.load_lock_obj.activeSelf"));
         Assert.Equal("29:59", game.shown("option_script.load_lock_time_text.text"));
@@ -191,8 +187,8 @@ show option_script.load_lock_obj.activeSelf
 show option_script.load_lock_time_text.text
 ");
         game.no_exception();
-        Assert.Equal(new[] { "False", "True" }, all_shown(game, "option_script.load_lock_obj.activeSelf"));
-        Assert.Equal(new[] { "30:00", "29:59" }, all_shown(game, "option_script.load_lock_time_text.text"));
+        Assert.Equal(new[] { "False", "True" }, game.all_shown("option_script.load_lock_obj.activeSelf"));
+        Assert.Equal(new[] { "30:00", "29:59" }, game.all_shown("option_script.load_lock_time_text.text"));
         Assert.Equal("0", game.shown("game_manager_script.cloud_lock_chk"));
     }
 

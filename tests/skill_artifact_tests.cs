@@ -23,12 +23,8 @@ public class skill_artifact_tests
     static string[] loadout(string bought, string slots) =>
         new[] { "SKILL_BUY_STRING=" + bought, "SKILL_SET_MAIN=" + slots, "SKILL_SET_MAP=" + slots, "SKILL_SET_PVP=" + slots };
 
-    /// <summary>Every value shown for path, in order.</summary>
-    static List<string> all_shown(game_run game, string path) => game.output.Split('\n')
-        .Where(l => l.StartsWith(path + " = ")).Select(l => l.Substring(path.Length + 3).TrimEnd('\r')).ToList();
-
     static List<decimal> numbers(game_run game, string path) =>
-        all_shown(game, path).Select(v => decimal.Parse(v, CultureInfo.InvariantCulture)).ToList();
+        game.all_shown(path).Select(v => decimal.Parse(v, CultureInfo.InvariantCulture)).ToList();
 
     static string taps(string script, string method, params int[] args) =>
         string.Concat(args.Select(a => script + " " + method + " " + a + "\n"));
@@ -61,8 +57,8 @@ public class skill_artifact_tests
             + "show skill_script.skill_1_text.text\n");
         game.no_exception();
         Assert.Equal("8000", game.shown("canvas_skill_script.skill_8_buy_cost.text"));
-        Assert.Equal(new[] { "991500", "866000" }, all_shown(game, "game_manager_script.gold_total"));
-        Assert.Equal(new[] { "18000", "10000", "18000" }, all_shown(game, "game_manager_script.skill_set_main"));
+        Assert.Equal(new[] { "991500", "866000" }, game.all_shown("game_manager_script.gold_total"));
+        Assert.Equal(new[] { "18000", "10000", "18000" }, game.all_shown("game_manager_script.skill_set_main"));
         // Five single levels show the ten-level button: levels 6 to 15 cost 119,500 together.
         Assert.Equal("True", game.shown("canvas_skill_script.skill_1_upgrade_10_btn_obj.activeSelf"));
         Assert.Equal("119.5K", game.shown("canvas_skill_script.skill_1_upgrade_cost_text_10.text"));
@@ -103,7 +99,7 @@ public class skill_artifact_tests
             + "artifact_script artifact_sell 2\nshow game_manager_script.gem_total\nshow artifact_script.artifact_skill_time_bonus\n"
             + "key Escape\nshow game_manager_script.game_state\nshow artifact_script.canvas_artifact.activeSelf\n");
         game.no_exception();
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "artifact_script.canvas_artifact.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("artifact_script.canvas_artifact.activeSelf"));
         // Opening moves the filled slots to the front.
         Assert.Equal("a34l20000000000000000", game.shown("game_manager_script.artifact_save_string"));
         Assert.Equal("1000", game.shown("artifact_script.artifact_get_cost_text.text"));
@@ -111,12 +107,12 @@ public class skill_artifact_tests
         // The screen opens in level-up mode, with the toggle to sell mode.
         Assert.Equal("True", game.shown("artifact_script.slot_1_up_btn.activeSelf"));
         Assert.Equal("True", game.shown("artifact_script.sell_btn.activeSelf"));
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "artifact_script.artifact_get_pop.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("artifact_script.artifact_get_pop.activeSelf"));
         Assert.Equal("True", game.shown("artifact_script.artifact_pop_ok_btn.activeSelf"));
         Assert.Equal("3 / 7", game.shown("artifact_script.slot_count_text.text"));
         Assert.Equal("1500", game.shown("artifact_script.up_pop_gem_text.text"));
         Assert.Equal("Lv.6", game.shown("artifact_script.up_pop_lv_text.text"));
-        Assert.Equal(new[] { "4000", "2500", "2650" }, all_shown(game, "game_manager_script.gem_total"));
+        Assert.Equal(new[] { "4000", "2500", "2650" }, game.all_shown("game_manager_script.gem_total"));
         Assert.Equal("160", game.shown("artifact_script.artifact_atk_bonus"));
         var power = numbers(game, "game_manager_script.slot_1_monster_power");
         Assert.True(power[1] > power[0], string.Join(" < ", power));
@@ -143,7 +139,7 @@ public class skill_artifact_tests
             + "show canvas_skill_script.skill_1_upgrade_cost_text.color\n");
         poor.no_exception();
         // Skill 2 costs 3000; skill 1 costs 500, its levels 200 and 500, and the third 1000.
-        Assert.Equal(new[] { "1200", "700", "0" }, all_shown(poor, "game_manager_script.gold_total"));
+        Assert.Equal(new[] { "1200", "700", "0" }, poor.all_shown("game_manager_script.gold_total"));
         Assert.Equal("True", poor.shown("canvas_skill_script.skill_2_buy_btn.activeSelf"));
         Assert.Equal("3", poor.shown("game_manager_script.skill_1_level"));
         Assert.Equal("RGBA(0.500, 0.400, 0.300, 1.000)", poor.shown("canvas_skill_script.skill_1_upgrade_cost_text.color"));
@@ -160,7 +156,7 @@ public class skill_artifact_tests
         Assert.Equal("200", rich.shown("game_manager_script.skill_3_level"));
         Assert.Equal("Max", rich.shown("canvas_skill_script.skill_3_upgrade_cost_text.text"));
         Assert.Equal("False", rich.shown("canvas_skill_script.skill_3_upgrade_10_btn_obj.activeSelf"));
-        var gold = all_shown(rich, "game_manager_script.gold_total");
+        var gold = rich.all_shown("game_manager_script.gold_total");
         Assert.Equal(gold[0], gold[1]);
         Assert.Equal("200", rich.pref("SKILL_3_LEVEL"));
     }
@@ -184,7 +180,7 @@ public class skill_artifact_tests
         Assert.Equal(hp[1], hp[2]);
         Assert.Equal(50, hp[3] - hp[4]);
         // 7 s less 7.8% is 6 whole seconds; poison's 30 s, 27.
-        Assert.Equal(new[] { "6", "" }, all_shown(game, "skill_script.skill_1_text.text"));
+        Assert.Equal(new[] { "6", "" }, game.all_shown("skill_script.skill_1_text.text"));
         Assert.Equal("27", game.shown("skill_script.skill_8_text.text"));
         // The power buff (+50% for 8 s at level 1) raises the slots' power while it lasts.
         var power = numbers(game, "game_manager_script.slot_1_monster_power");
@@ -209,11 +205,11 @@ public class skill_artifact_tests
             + "artifact_script artifact_sell 7\nshow game_manager_script.gem_total\nshow artifact_script.artifact_get_cost_text.text\n"
             + "artifact_script artifact_pop_open\nshow artifact_script.artifact_get_pop.activeSelf\n");
         game.no_exception();
-        Assert.Equal(new[] { "True", "False" }, all_shown(game, "artifact_script.artifact_no_slot_pop_obj.activeSelf"));
-        Assert.Equal(new[] { "False", "False" }, all_shown(game, "artifact_script.artifact_get_pop.activeSelf"));
+        Assert.Equal(new[] { "True", "False" }, game.all_shown("artifact_script.artifact_no_slot_pop_obj.activeSelf"));
+        Assert.Equal(new[] { "False", "False" }, game.all_shown("artifact_script.artifact_get_pop.activeSelf"));
         // Level 10 is the top; levels 2 and 3 of slot 1 cost 300 and 600, level 4 900.
         Assert.Equal("Max", game.shown("artifact_script.up_pop_gem_text.text"));
-        Assert.Equal(new[] { "900", "0", "0", "1000" }, all_shown(game, "game_manager_script.gem_total"));
+        Assert.Equal(new[] { "900", "0", "0", "1000" }, game.all_shown("game_manager_script.gem_total"));
         Assert.Equal("Lv.3", game.shown("artifact_script.up_pop_lv_text.text"));
         Assert.Equal("RGBA(1.000, 0.000, 0.000, 1.000)", game.shown("artifact_script.up_pop_gem_text.color"));
         // A 1-star artifact at level 10 sells for 100 * 10 gems; six slots then ask 4000 for a roll.
