@@ -15,7 +15,7 @@ using UnityEngine.SceneManagement;
 
 public static class host
 {
-    const float fixed_step = 0.02f;
+    const double fixed_step = 0.02;
     const int placeholder_count = 256;
     const BindingFlags any_instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -228,7 +228,12 @@ public static class host
     static void call(MonoBehaviour script, string name, params object[] args)
     {
         var method = script.GetType().GetMethod(name, any_instance);
-        if (method == null || method.GetParameters().Length != args.Length) return;
+        if (method != null && method.GetParameters().Length == args.Length) invoke(script, method, args);
+    }
+
+    /// <summary>A call into a script; an exception is written out and ends that call only, as in Unity.</summary>
+    static void invoke(MonoBehaviour script, MethodInfo method, object[] args)
+    {
         try
         {
             if (method.Invoke(script, args) is IEnumerator routine) script.StartCoroutine(routine);
@@ -254,9 +259,9 @@ public static class host
         pending_start.Clear();
         foreach (var script in starting) call(script, "Start");
 
-        Time.deltaTime = fixed_step * Time.timeScale;
+        Time.deltaTime = (float)(fixed_step * Time.timeScale);
         // Game time adds up in double, so that 50 steps of 0.02 s make one second, as in Unity.
-        game_time += 0.02 * Time.timeScale;
+        game_time += fixed_step * Time.timeScale;
         Time.time = (float)game_time;
         foreach (var script in running_behaviours()) call(script, "FixedUpdate");
         foreach (var script in running_behaviours()) call(script, "Update");
@@ -272,8 +277,8 @@ public static class host
 
     public static void wait(float seconds)
     {
-        float step = fixed_step * (Time.timeScale > 0 ? Time.timeScale : 1);
-        for (int frames = (int)Math.Ceiling(seconds / step - 0.001f); frames > 0 && !Application.quit_requested; frames--) frame();
+        double step = fixed_step * (Time.timeScale > 0 ? Time.timeScale : 1);
+        for (int frames = (int)Math.Ceiling(seconds / step - 0.001); frames > 0 && !Application.quit_requested; frames--) frame();
     }
 
     static void application_event(string name, bool value)
@@ -316,14 +321,7 @@ public static class host
             ? new[] { Convert.ChangeType(words[2], method.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) }
             : new object[0];
         Input.tapped = true;
-        try
-        {
-            if (method.Invoke(script, args) is IEnumerator routine) script.StartCoroutine(routine);
-        }
-        catch (TargetInvocationException e)
-        {
-            Debug.LogException(e.InnerException);
-        }
+        invoke(script, method, args);
     }
 
     static string show(string path)
