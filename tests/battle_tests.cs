@@ -180,7 +180,8 @@ public class battle_tests
     public void save_game_keeps_the_progress_for_the_next_start_and_reset_starts_over()
     {
         var game = new game_run(team());
-        game.run("wait 20\ngame_manager_script save_game\n" + show("game_manager_script.game_sub_stage", "game_manager_script.gold_total"));
+        // Quitting saves through OnApplicationQuit, which calls save_game.
+        game.run("wait 20\n" + show("game_manager_script.game_sub_stage", "game_manager_script.gold_total") + "quit\n");
         var sub_stage = game.shown("game_manager_script.game_sub_stage");
         Assert.NotEqual("1", sub_stage);
         Assert.Equal(sub_stage, game.pref("GAME_SUB_STAGE"));
