@@ -92,7 +92,9 @@ public class time_server : IDisposable
         AppDomain.CurrentDomain.ProcessExit += (sender, e) => Dispose();
         var root = Path.GetDirectoryName(typeof(time_server).Assembly.Location);
         while (!File.Exists(Path.Combine(root, "stubs", "time_server.py"))) root = Path.GetDirectoryName(root);
-        process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "time_server.py") + "\" " + port));
+        // Its output is not the test run's: a server left behind holds no pipe of the run open.
+        process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "time_server.py") + "\" " + port)
+            { RedirectStandardOutput = true, RedirectStandardError = true });
         for (int tries = 0; ; tries++)
         {
             try { using var client = new TcpClient("127.0.0.1", port); return; }
