@@ -398,7 +398,6 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public float volume = 1f;
-        public AudioClip clip;
         /// <summary>The clips played, for a look from the host.</summary>
         public int play_count;
         public void PlayOneShot(AudioClip clip) { if (enabled && volume > 0) play_count++; }
