@@ -287,7 +287,7 @@ public class castle_script : MonoBehaviour
                     boss_time_set.SetActive(false);
                     boss_battle_btn.SetActive(false);
                     effect_manager.effect_manager_singlton.particle_castle_bomb_ParticleSystem.Play();
-                    effect_manager.effect_manager_singlton.camera_shake_corou(2);
+                    StartCoroutine(effect_manager.effect_manager_singlton.camera_shake_corou(2));
 
                     game_manager_script.game_stage += 1;
                     game_manager_script.game_sub_stage = 1;
