@@ -2012,11 +2012,13 @@ public class canvas_skill_script : MonoBehaviour
 
     public void skill_upgrade_10_click(int num)
     {
-        if (num == 1)
+        skill_10_btn_show(num);
+
+        if (num == 1 && skill_1_upgrade_10_btn_obj.activeSelf)
         {
-            // Charges skill_1_up_cost_final_10 as last computed by skill_10_btn_show. It relies on
-            // the button being visible only when that sum was affordable for the level at that
-            // time.
+            // Charges skill_1_up_cost_final_10 as last computed by skill_10_btn_show. It proceeds
+            // only while the button, re-evaluated just above, shows that sum as affordable for
+            // the current level.
             game_manager_script.skill_1_level += 10;
 
             StartCoroutine(bg_white_on(1));
@@ -2032,7 +2034,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 2)
+        if (num == 2 && skill_2_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_2_level += 10;
 
@@ -2047,7 +2049,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 3)
+        if (num == 3 && skill_3_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_3_level += 10;
 
@@ -2062,7 +2064,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 4)
+        if (num == 4 && skill_4_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_4_level += 10;
 
@@ -2077,7 +2079,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 5)
+        if (num == 5 && skill_5_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_5_level += 10;
 
@@ -2092,7 +2094,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 6)
+        if (num == 6 && skill_6_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_6_level += 10;
 
@@ -2107,7 +2109,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 7)
+        if (num == 7 && skill_7_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_7_level += 10;
 
@@ -2122,7 +2124,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 8)
+        if (num == 8 && skill_8_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_8_level += 10;
 
@@ -2137,7 +2139,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.game_gold_set();
         }
 
-        if (num == 9)
+        if (num == 9 && skill_9_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_9_level += 10;
 
@@ -2155,7 +2157,7 @@ public class canvas_skill_script : MonoBehaviour
             game_manager_script.game_manager_script_singleton.slot_all_set();
         }
 
-        if (num == 10)
+        if (num == 10 && skill_10_upgrade_10_btn_obj.activeSelf)
         {
             game_manager_script.skill_10_level += 10;
 

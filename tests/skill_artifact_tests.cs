@@ -145,6 +145,18 @@ public class skill_artifact_tests
         Assert.Equal("RGBA(0.500, 0.400, 0.300, 1.000)", poor.shown("canvas_skill_script.skill_1_upgrade_cost_text.color"));
         Assert.Equal("1", poor.pref("SKILL_BUY_STRING"));
 
+        // The ten-level button shown for 119,500 goes stale once skill 7 is bought for 10,000: a tap
+        // then buys nothing.
+        var stale = new game_run(profile("GOLD_TOTAL=126000"));
+        stale.run("wait 1\ngame_manager_script menu_click skill\ncanvas_skill_script buy_skill 1\n"
+            + taps("canvas_skill_script", "skill_upgrade_click", 1, 1, 1, 1, 1)
+            + "show canvas_skill_script.skill_1_upgrade_10_btn_obj.activeSelf\ncanvas_skill_script buy_skill 7\n"
+            + "canvas_skill_script skill_upgrade_10_click 1\nshow game_manager_script.skill_1_level\nshow game_manager_script.gold_total\n");
+        stale.no_exception();
+        Assert.Equal("True", stale.shown("canvas_skill_script.skill_1_upgrade_10_btn_obj.activeSelf"));
+        Assert.Equal("6", stale.shown("game_manager_script.skill_1_level"));
+        Assert.Equal("109500", stale.shown("game_manager_script.gold_total"));
+
         var rich = new game_run(profile(new[] { "GOLD_TOTAL=10000000000000", "SKILL_3_LEVEL=195" }.Concat(loadout("3", "30000")).ToArray()));
         rich.run("wait 1\ngame_manager_script menu_click skill\n"
             + taps("canvas_skill_script", "skill_upgrade_click", 3, 3, 3, 3, 3)
