@@ -330,6 +330,7 @@ public class game_manager_script : MonoBehaviour
     public static int comback_second_x2;
 
     string game_close_time;
+    bool comeback_chk_wait_bool;
 
     public GameObject login_bonus_pop;
     public Text login_bonus_gold_text;
@@ -2209,7 +2210,11 @@ public class game_manager_script : MonoBehaviour
     {
         battle_point_remaider_int = 0;
 
-        DateTime _endTime = DateTime.Parse(game_close_time);
+        DateTime _endTime;
+        if (!DateTime.TryParse(game_close_time, out _endTime))
+        {
+            _endTime = DateTime.Now;
+        }
         // Offline time is measured against the local clock string written by save_game. A changed
         // device clock changes every bonus derived from it.
         TimeSpan _term = DateTime.Now - _endTime;
@@ -2310,6 +2315,7 @@ public class game_manager_script : MonoBehaviour
         if (pausestatus)
         {
             save_game();
+            comeback_chk_wait_bool = true;
 
             if (pvp_script.pvp_start_bool || game_state == "pvp")
             {
@@ -2333,8 +2339,12 @@ public class game_manager_script : MonoBehaviour
 
             // On resume the close time saved at pause is read again, so the time spent in the
             // background pays the same offline bonuses as a restart.
-            game_close_time = PlayerPrefs.GetString("SAVE_GAME_CLOSE_TIME");
-            game_comeback_chk();
+            if (comeback_chk_wait_bool)
+            {
+                comeback_chk_wait_bool = false;
+                game_close_time = PlayerPrefs.GetString("SAVE_GAME_CLOSE_TIME");
+                game_comeback_chk();
+            }
         }
     }
 
@@ -2349,6 +2359,7 @@ public class game_manager_script : MonoBehaviour
         if (!focusStatus)
         {
             save_game();
+            comeback_chk_wait_bool = true;
 
             if (pvp_script.pvp_start_bool || game_state == "pvp")
             {
@@ -2370,8 +2381,12 @@ public class game_manager_script : MonoBehaviour
                 skill_pos_set_invasion();
             }
 
-            game_close_time = PlayerPrefs.GetString("SAVE_GAME_CLOSE_TIME");
-            game_comeback_chk();
+            if (comeback_chk_wait_bool)
+            {
+                comeback_chk_wait_bool = false;
+                game_close_time = PlayerPrefs.GetString("SAVE_GAME_CLOSE_TIME");
+                game_comeback_chk();
+            }
         }
     }
 
