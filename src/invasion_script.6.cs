@@ -108,8 +108,8 @@ public partial class invasion_script : MonoBehaviour
             invasion_time_text.text = invastion_time.ToString();
 
             // On the normal invasion the timer runs out as a loss only while HP has not been fully
-            // hit; a castle already destroyed at 0 is left to the win path.
-            if(invastion_time <= 0 && castle_invasion_hp_now > 0)
+            // hit; a castle already destroyed is left to the win path.
+            if(invastion_time <= 0 && castle_invasion_hp_now < castle_invasion_hp_max)
             {
                 invasion_start_bool = false;
                 game_manager_script.monster_attack_act_bool = false;
