@@ -3067,6 +3067,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_1_atk_start_bool = false;
     }
 
     public IEnumerator monster_2_atk_start()
@@ -3175,6 +3176,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_2_atk_start_bool = false;
     }
 
     public IEnumerator monster_3_atk_start()
@@ -3282,6 +3284,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_3_atk_start_bool = false;
     }
 
     public IEnumerator monster_4_atk_start()
@@ -3389,6 +3392,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_4_atk_start_bool = false;
     }
 
     public IEnumerator monster_5_atk_start()
@@ -3496,6 +3500,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_5_atk_start_bool = false;
     }
 
     public IEnumerator monster_6_atk_start()
@@ -3604,6 +3609,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_6_atk_start_bool = false;
     }
 
     public IEnumerator monster_7_atk_start()
@@ -3711,6 +3717,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_7_atk_start_bool = false;
     }
 
     public IEnumerator monster_8_atk_start()
@@ -3818,6 +3825,7 @@ public class monster_script : MonoBehaviour {
                 }
             }
         }
+        monster_8_atk_start_bool = false;
     }
     /// <summary>
     /// Name colour follows the star count, in the same order as on the summon screen: white, green,
@@ -4153,10 +4161,11 @@ public class monster_script : MonoBehaviour {
 
             if (game_manager_script.game_state == "wait_ad")
             {
+                dps_all_decimal = 0;
                 if (game_manager_script.slot_1_monster_num != 0)
                 {
-                    // The first occupied slot starts this tick's total by assignment. The slots
-                    // after it add to it.
+                    // The total starts from zero each tick, and slot 1 sets it by assignment when
+                    // occupied. The slots after it add to it.
                     dps_all_decimal = slot_1_atk_average / slot_1_num_average;
                 }
 
