@@ -8,6 +8,7 @@ using GooglePlayGames.BasicApi.Multiplayer;
 using Spine.Unity;
 using System;
 using System.Text;
+using System.Globalization;
 
 public class pvp_script : MonoBehaviour, RealTimeMultiplayerListener
 {
@@ -476,7 +477,12 @@ public class pvp_script : MonoBehaviour, RealTimeMultiplayerListener
         }
         if (message_split[0] == "player_2_damage" && message_split.Length > 1)
         {
-            pvp_player_2_damage_decimal = (decimal)Convert.ToSingle(message_split[1]);
+            decimal parsed_damage;
+            if (!decimal.TryParse(message_split[1], NumberStyles.Float, CultureInfo.InvariantCulture, out parsed_damage))
+            {
+                return;
+            }
+            pvp_player_2_damage_decimal = parsed_damage;
             pvp_player_2_total_damage = pvp_player_2_total_damage + pvp_player_2_damage_decimal;
             StartCoroutine(pvp_player_2_damage_start_corou());
         }
@@ -890,8 +896,8 @@ public class pvp_script : MonoBehaviour, RealTimeMultiplayerListener
         game_manager_script.game_manager_script_singleton.skill_pos_set_pvp_hide_and_show("ready");
         StartCoroutine(wait_dot_ani());
         pvp_wait_text.text = text_script.pvp_player_wait_string;
-        List<Participant> participants = PlayGamesPlatform.Instance.RealTime.GetConnectedParticipants();
-        player_1_name_text.text = participants[0].DisplayName;
+        Participant self = PlayGamesPlatform.Instance.RealTime.GetSelf();
+        player_1_name_text.text = self != null ? self.DisplayName : Social.localUser.userName;
     }
 
     public void OnRoomConnected(bool success)
@@ -1245,7 +1251,7 @@ public class pvp_script : MonoBehaviour, RealTimeMultiplayerListener
 
     public void player_2_damage(decimal damage)
     {
-        string message = "player_2_damage:" + damage;
+        string message = "player_2_damage:" + damage.ToString(CultureInfo.InvariantCulture);
 
         byte[] messageData = Encoding.Default.GetBytes(message);
         PlayGamesPlatform.Instance.RealTime.SendMessageToAll(false, messageData);

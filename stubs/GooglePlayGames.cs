@@ -79,6 +79,8 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 
         public List<Participant> GetConnectedParticipants() => new List<Participant>(participants);
 
+        public Participant GetSelf() => participants.Count > 0 ? participants[0] : null;
+
         public void SendMessageToAll(bool reliable, byte[] data)
         {
             var target = listener;

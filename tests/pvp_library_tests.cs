@@ -59,9 +59,8 @@ public class pvp_library_tests
         Assert.Equal("130", game.shown("damage_num_script.damage_num_skill_p2_8_text.text"));
         Assert.Equal("130", game.shown("damage_num_script.damage_num_skill_p1_8_text.text"));
         Assert.NotEqual("0.5", game.shown("pvp_script.player_1_damage_bar.transform.localScale.x"));
-        // The peer's attacks count too. Its damage comes back through a float, so the totals differ a
-        // little: the player's at least the peer's is a win (20 gems, 3 scrolls, a win counted), less
-        // is a loss (10 gems, a scroll).
+        // The peer's attacks count too, so the totals stay close: the player's at least the peer's is
+        // a win (20 gems, 3 scrolls, a win counted), less is a loss (10 gems, a scroll).
         decimal player_1 = decimal.Parse(game.shown("pvp_script.pvp_player_1_total_damage"), CultureInfo.InvariantCulture);
         decimal player_2 = decimal.Parse(game.shown("pvp_script.pvp_player_2_total_damage"), CultureInfo.InvariantCulture);
         Assert.True(player_2 > 180 && Math.Abs(player_1 - player_2) < 1, player_1 + " against " + player_2);
