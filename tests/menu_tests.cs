@@ -4,8 +4,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>Jobs 4 (menus, back key, quit), 16 (player level and class), 17 (daily bonus),
-/// 20 (ads and banner) and 25 (achievements and leaderboard), each from the start through the host.</summary>
+/// <summary>The menus, back key and quit, the player level and class, the daily bonus, the ads and
+/// banner, and the achievements and leaderboard, each from the start through the host.</summary>
 public class menu_tests
 {
     /// <summary>Two monsters in slots 1 and 2, past the tutorial.</summary>

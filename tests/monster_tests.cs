@@ -40,7 +40,7 @@ public class monster_tests
         throw new Xunit.Sdk.XunitException("no tap of " + count + " gave the outcome\n" + game.output);
     }
 
-    // Job 5: the gate summons with gold, level by level up to the highest unlocked; the summoned
+    // The gate summons with gold, level by level up to the highest unlocked; the summoned
     // monster sells for gold.
     [Fact]
     public void gold_summon_climbs_to_the_highest_monster_then_sells_for_gold()
@@ -80,7 +80,7 @@ quit
         Assert.Equal(886m + 60 * star, decimal.Parse(game.pref("GOLD_TOTAL")));
     }
 
-    // Job 5: a failed summon drops the monster; the revive takes scrolls, and is refused without.
+    // A failed summon drops the monster; the revive takes scrolls, and is refused without.
     [Fact]
     public void failed_summon_is_revived_with_scrolls()
     {
@@ -126,7 +126,7 @@ show monster_script.monster_win_rate_plus
         Assert.Equal(new[] { "1", "0" }, game.all_shown("monster_script.monster_win_rate_plus"));
     }
 
-    // Job 5: tickets place a random unlocked level (a star ticket with 3 stars or more); a monster
+    // Tickets place a random unlocked level (a star ticket with 3 stars or more); a monster
     // above level 30 sells for mana; no ticket left, no summon.
     [Fact]
     public void tickets_summon_and_a_high_monster_sells_for_mana()
@@ -172,7 +172,7 @@ show game_manager_script.ticket_ran
         Assert.Equal("0", game.pref("TICKET_RAN"));
     }
 
-    // Job 5: the collection book's auto summon climbs to the chosen monster and stops; a new
+    // The collection book's auto summon climbs to the chosen monster and stops; a new
     // monster lights the book's marker.
     [Fact]
     public void auto_summon_climbs_to_the_chosen_monster_and_a_new_monster_is_marked()
@@ -204,7 +204,7 @@ show library_script.auto_thum_btn.activeSelf
         Assert.Equal(new[] { "False", "True" }, game.all_shown("library_script.auto_thum_btn.activeSelf"));
     }
 
-    // Job 5: the tutorial on a new profile, from the first summon to the first placed monster.
+    // The tutorial on a new profile, from the first summon to the first placed monster.
     [Fact]
     public void tutorial_leads_from_the_first_summon_to_the_first_slot()
     {
@@ -242,7 +242,7 @@ show game_manager_script.battle_point
         Assert.Equal("5", game.shown("game_manager_script.battle_point"));
     }
 
-    // Job 6: a 4 or 5 star monster's skills are rerolled for gems; short of gems, nothing changes.
+    // A 4 or 5 star monster's skills are rerolled for gems; short of gems, nothing changes.
     [Fact]
     public void monster_options_reroll_skills_for_gems()
     {
@@ -287,7 +287,7 @@ show monster_script.canvas_monster_option_pop.activeSelf
         Assert.Equal((cost - 1).ToString(), game.pref("GEM_TOTAL"));
     }
 
-    // Job 7: a summoned monster goes into the next empty slot, or replaces a slotted one after the
+    // A summoned monster goes into the next empty slot, or replaces a slotted one after the
     // comparison popup; the team is saved.
     [Fact]
     public void summoned_monster_is_placed_in_a_new_slot_or_replaces_one()
@@ -344,7 +344,7 @@ show monster_script.wait_monster_name_1.text
         Assert.Equal(game.shown("monster_script.monster_skill"), game.pref("SLOT_1_MONSTER_SKILL_STRING"));
     }
 
-    // Job 7: the team popup shows a slot's details and upgrades a slot for gold; short of gold the
+    // The team popup shows a slot's details and upgrades a slot for gold; short of gold the
     // level stays; the level is kept across a restart.
     [Fact]
     public void slot_upgrade_costs_gold_and_is_kept()
@@ -403,7 +403,7 @@ quit
         Assert.Equal("Lv.2", game.shown("monster_pop_script.slot_2_monster_lv_text.text"));
     }
 
-    // Job 7: slots 7 and 8 are bought with gems, 8 only after 7; short of gems, or out of order,
+    // Slots 7 and 8 are bought with gems, 8 only after 7; short of gems, or out of order,
     // the price flashes; the unlock is kept across a restart.
     [Fact]
     public void slots_7_and_8_are_unlocked_with_gems_in_order()
@@ -448,7 +448,7 @@ show monster_pop_script.slot_8_unlock_cost_text.color
         Assert.Equal("3", game.shown("game_manager_script.slot_lock_chk"));
     }
 
-    // Job 7: a full team of eight is drawn from the save, each slot by its own slot_N_set, with its
+    // A full team of eight is drawn from the save, each slot by its own slot_N_set, with its
     // name, level and stars (skill letters + 1), also on the idle screen.
     [Fact]
     public void eight_saved_slots_are_each_drawn()

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Xunit;
 
-/// <summary>Jobs 14 (duels through the real-time room stand-in) and 15 (the collection book), from
+/// <summary>The duels (through the real-time room stand-in) and the collection book, from
 /// the start through the host.</summary>
 public class pvp_library_tests
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-/// <summary>The shop (job 10) and the purchases for money through iap_script and the store (job 11).</summary>
+/// <summary>The shop and the purchases for money through iap_script and the store.</summary>
 public class shop_tests
 {
     /// <summary>A profile past the first launch (its totals are read from the save), with no monster

@@ -29,7 +29,7 @@ public class skill_artifact_tests
     static string taps(string script, string method, params int[] args) =>
         string.Concat(args.Select(a => script + " " + method + " " + a + "\n"));
 
-    // Job 8: skills are bought, put in the loadout and levelled on the skill screen, and cast in
+    // Skills are bought, put in the loadout and levelled on the skill screen, and cast in
     // battle they hit the castle.
     [Fact]
     public void skills_are_bought_placed_levelled_and_cast_in_battle()
@@ -77,7 +77,7 @@ public class skill_artifact_tests
         Assert.Equal("16", game.pref("SKILL_1_LEVEL"));
     }
 
-    // Job 9: an artifact is rolled for gems, one is levelled and one sold; the attack artifact's
+    // An artifact is rolled for gems, one is levelled and one sold; the attack artifact's
     // bonus reaches the monsters' power.
     [Fact]
     public void artifacts_are_rolled_levelled_and_sold_and_their_bonus_reaches_the_monsters()
